@@ -2,10 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
-using LADataEditor.Converter;
 using LADataEditor.Data;
-using LADataEditor.Helper;
-using LADataEditor.Theme;
 using System.Linq;
 
 namespace LADataEditor

@@ -802,12 +802,12 @@ namespace LADataEditor
             }
 
             // [グループ] -[パターン]の生死を決める 2020.5.4
-            if (selectState != SelectState.ColSelect)
+            if (selectState != SelectState.None)
             {
                 pastePtnToolStripMenuItem.Enabled = true;
                 toolStripButton_PtnPaste.Enabled = true;
             }
-            else if (selectState == SelectState.ColSelect)
+            else if (selectState == SelectState.None)
             {
                 pastePtnToolStripMenuItem.Enabled = false;
                 toolStripButton_PtnPaste.Enabled = false;

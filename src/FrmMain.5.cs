@@ -7,9 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using LADataEditor.Data;
-using PATOPT;
-using LADataEditor.PLUSETTING;
-using LADataEditor.PLULIGHT;
 using System.Reflection;
 
 namespace LADataEditor

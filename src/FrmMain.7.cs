@@ -1178,6 +1178,13 @@ namespace LADataEditor
         #region グリッドのカットメソッド
         private void cutGridCel(DataGridView dgv)
         {
+            this.copyGridCel(dgv);
+
+            //選択したセルがあればカット状態に切り替える
+            if (this.selectState == SelectState.CellCopy)
+            {
+                this.selectState = SelectState.CellCut;
+            }
         }
         #endregion
 

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using LADataEditor.Data;
-using Simulation;
+using static LADataEditor.Simulation;
 using LADataEditor.Device;
 
 
@@ -1046,7 +1046,7 @@ namespace LADataEditor
         {
             int index = this.smartModeDataIndex;
             if (this.settingData.Mode2Data.Mode2Type == Constants.ModeType.SelectPreviewType3
-            && FlashWriterUSB.SendKind.Playback == kind)
+            && FlashWriterUSB.SendKind.Start == kind)
             {
                 index = -1;
             }
@@ -1081,7 +1081,7 @@ namespace LADataEditor
 #region Control LED Simulation
         private void changeSimulationContorolLA()
         {
-            if (SimulationCommand.PLAY == simCommandLA)
+            if (SimulationCommand.START == simCommandLA)
             {
                 btnPPPlayback.Enabled = false;
                 btnPPClearInput.Enabled = true;

@@ -15,8 +15,6 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 
-using LADataEditor.LAData;
-using LADataEditor.LAData.Product;
 using System.Collections.Generic;
 
 namespace LADataEditor
