@@ -53,6 +53,31 @@ namespace LADataEditor
     #region 内部イベント
     private void btnCreateFile_Click(object sender, EventArgs e)
     {
+      this.createNewData();
+    }
+
+    private void btnFileLoad_Click(object sender, EventArgs e)
+    {
+      OpenFileDialog dialog = new OpenFileDialog();
+      dialog.Filter = "Dat Files |*.dat";
+      if (dialog.ShowDialog(this) == DialogResult.OK)
+      {
+        this.openFile(dialog.FileName);
+      }
+    }
+
+    private void btnQuit_Click(object sender, EventArgs e)
+    {
+      this.DialogResult = DialogResult.Cancel;
+    }
+    #endregion 内部イベント
+
+    #region 内部メソッド
+    /// <summary>
+    /// 新規作成と同じく default.dat から新しいデータを作る
+    /// </summary>
+    internal void createNewData()
+    {
       string path = Path.Combine(Application.StartupPath, "default.dat");
       if (File.Exists(path) == false)
       {
@@ -69,36 +94,33 @@ namespace LADataEditor
       }
     }
 
-    private void btnFileLoad_Click(object sender, EventArgs e)
+    /// <summary>
+    /// 既存の設定ファイルを開く
+    /// </summary>
+    internal void openFile(string path)
     {
-      OpenFileDialog dialog = new OpenFileDialog();
-      dialog.Filter = "Dat Files |*.dat";
-      if (dialog.ShowDialog(this) != DialogResult.OK)
-      {
-        return;
-      }
-
-      if (this.loadFile(dialog.FileName, this.btnFileLoad.Text))
+      if (this.loadFile(path, this.btnFileLoad.Text))
       {
         this.settingData.Mode2Data.SetMode2type(this.loadFileData);
-        this.readFilePath = dialog.FileName;
+        this.readFilePath = path;
         this.DialogResult = DialogResult.OK;
       }
     }
 
-    private void btnQuit_Click(object sender, EventArgs e)
-    {
-      this.DialogResult = DialogResult.Cancel;
-    }
-    #endregion 内部イベント
-
-    #region 内部メソッド
     /// <summary>
     /// 設定ファイルを読み込む。読めなければエラーを表示して false を返す
     /// </summary>
     private bool loadFile(string path, string title)
     {
-      this.loadFileData = this.settingData.Load(path);
+      try
+      {
+        this.loadFileData = this.settingData.Load(path);
+      }
+      catch (Exception)
+      {
+        this.loadFileData = null;
+      }
+
       if (this.loadFileData == null || this.loadFileData.Length <= 0)
       {
         MessageBox.Show(Resources.MsgErr_08 + "\r\n\r\n" + path, title + " - Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
