@@ -146,5 +146,15 @@ namespace LADataEditor
             /// <summary>パルスタイプ</summary>
             PulseTriggerType = 3
         }
+
+        /// <summary>
+        /// プレビュー対象のMode2タイプ(Mode2Data.Mode2Typeと比較する)
+        /// </summary>
+        public static class ModeType
+        {
+            public const byte SelectPreviewType1 = 1;
+            public const byte SelectPreviewType2 = 2;
+            public const byte SelectPreviewType3 = 3;
+        }
     }
 }
