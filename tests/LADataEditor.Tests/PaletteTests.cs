@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using LADataEditor;
+using LADataEditor.Data;
+using Xunit;
+
+namespace LADataEditor.Tests
+{
+    public class PaletteTests
+    {
+        [Fact]
+        public void InitializeLoadsTheShippedPalettes()
+        {
+            var manager = new ColorPaletteManager();
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.COLOR_INFO_FOLDER);
+
+            Assert.True(manager.Initialize(folder, new[] { 3, 5 }).IsSuccess);
+
+            ColorInfoTable index = manager.GetPalette(ColorPaletteManager.PaletteType.Index);
+            Assert.False(index.ContainsKey(ColorInfo.BlankColorID));
+            foreach (var type in new[] { ColorPaletteManager.PaletteType.Base, ColorPaletteManager.PaletteType.Reduce })
+            {
+                ColorInfoTable palette = manager.GetPalette(type);
+                Assert.InRange(palette.Count, 2, 22);
+                Assert.Equal(ColorInfo.BlankColor.ToArgb(), palette[ColorInfo.BlankColorID].ProductColor.ToArgb());
+            }
+            // The 5-step default is red, orange, green, blue, white from the top, as in SetDefault.
+            StepColorTable steps = manager.GetDefaultStepColorTable(5);
+            Assert.True(index[steps[5]].IsSameProductColor(0xF, 0, 0));
+            Assert.True(index[steps[1]].IsSameProductColor(5, 5, 5));
+            Assert.NotNull(manager.GetDefaultStepColorTable(3));
+
+            ColorInfoTable slow = manager.GetPalette(ColorPaletteManager.PaletteType.SineCurveSlow);
+            Assert.NotEmpty(slow);
+            Assert.NotEmpty(manager.GetPalette(ColorPaletteManager.PaletteType.SineCurveFast));
+            SineCurveColorTable sine = manager.GetSlowSineCurvePalette(1);
+            Assert.Equal(slow[1].DisplayColor, sine.IndexColor.DisplayColor);
+            Assert.True(sine.Count > 1);
+        }
+
+        [Fact]
+        public void InitializeOnAMissingFolderGivesFileNotFoundWithThePath()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "no-such-ColorInfo");
+            Result result = new ColorPaletteManager().Initialize(folder, new[] { 3, 5 });
+
+            Assert.Equal(Result.Code.FileNotFound, result.ErrorCode);
+            Assert.Equal(Path.Combine(folder, Constants.COLOR_TABLE_FILENAME), result.Parameter);
+        }
+    }
+}
