@@ -72,8 +72,14 @@ namespace LADataEditor
             // yet.
             this.radioJapanese.Checked = false;
             this.radioEnglish.Checked  = false;
-            this.radioJapanese.CheckedChanged += new System.EventHandler(this.radioJapanese_CheckedChanged);
-            this.radioEnglish.CheckedChanged  += new System.EventHandler(this.radioEnglish_CheckedChanged);
+            // Mono gives the first button the focus, which checks it, only after Shown: wire the
+            // handlers once that has been processed.
+            this.BeginInvoke(new Action(() =>
+            {
+                this.radioJapanese.Checked = false;
+                this.radioJapanese.CheckedChanged += new System.EventHandler(this.radioJapanese_CheckedChanged);
+                this.radioEnglish.CheckedChanged  += new System.EventHandler(this.radioEnglish_CheckedChanged);
+            }));
 
         }
 
