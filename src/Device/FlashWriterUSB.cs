@@ -880,7 +880,7 @@ namespace LADataEditor.Device
 				byte[] array =null;
 				try 
 				{
-					array = Encoding.ASCII.GetBytes(keyString);
+					array = Encoding.ASCII.GetBytes(keyString + "\0");
 				}
 				catch(Exception) 
 				{
@@ -984,7 +984,7 @@ namespace LADataEditor.Device
 				byte[] filePads = null;
 				try 
 				{
-					filePads = Encoding.GetEncoding("Shift_JIS").GetBytes(filePath);
+					filePads = Encoding.GetEncoding("Shift_JIS").GetBytes(filePath + "\0");
 				}
 				catch(Exception exception) 
 				{
@@ -1069,11 +1069,11 @@ namespace LADataEditor.Device
 			{
 				uint bslCommand = 0;
 				
-				byte[] bslCode = System.Text.Encoding.ASCII.GetBytes(Firmware.RESTART_CMD);
+				byte[] bslCode = System.Text.Encoding.ASCII.GetBytes(Firmware.RESTART_CMD + "\0");
 				bslCommand = BSL430Lib.BSL_RX_TXT(ref bslCode[0], 1);
 				if(bslCommand == BSL430Lib.BSL_ACK) 
 				{
-					bslCode = System.Text.Encoding.ASCII.GetBytes(Firmware.RESTART_CMD);
+					bslCode = System.Text.Encoding.ASCII.GetBytes(Firmware.RESTART_CMD + "\0");
 					bslCommand = BSL430Lib.BSL_RX_TXT(ref bslCode[0], 1);
 				}
 				else 
