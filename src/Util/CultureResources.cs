@@ -19,6 +19,9 @@ namespace LADataEditor.Util
         {
             new CultureInfo("en-US"),
             new CultureInfo("ja-JP"),
+            new CultureInfo("zh-TW"),
+            new CultureInfo("ko-KR"),
+            new CultureInfo("zh-CN"),
         }.AsReadOnly();
     }
 }
