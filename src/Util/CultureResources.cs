@@ -19,6 +19,10 @@ namespace LADataEditor.Util
         {
             new CultureInfo("en-US"),
             new CultureInfo("ja-JP"),
+            new CultureInfo("de-DE"),
+            new CultureInfo("fr-FR"),
+            new CultureInfo("it-IT"),
+            new CultureInfo("th-TH"),
             new CultureInfo("zh-TW"),
             new CultureInfo("ko-KR"),
             new CultureInfo("zh-CN"),
