@@ -1,0 +1,85 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using LADataEditor;
+using LADataEditor.Properties;
+using Xunit;
+
+namespace LADataEditor.Tests
+{
+    public class MainFormTests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static object Field(object obj, string name) => obj.GetType().GetField(name, Private).GetValue(obj);
+
+        private static object Call(object obj, string name, params object[] args) =>
+            typeof(FrmMain).GetMethod(name, Private, null, Type.GetTypeArray(args), null).Invoke(obj, args);
+
+        // FrmMain with new data set up as FrmMain_Load does it after the start dialog, without showing any dialog.
+        private static FrmMain NewMainForm()
+        {
+            var main = new FrmMain();
+            typeof(FrmMain).GetField("appFolderPath", Private).SetValue(main, AppDomain.CurrentDomain.BaseDirectory);
+            ConstantList.CreateList();
+            Assert.True(((Result)Call(main, "initializeColorPaletteManager")).IsSuccess);
+            var start = new FrmStart();
+            start.createNewData();
+            typeof(FrmMain).GetField("settingData", Private).SetValue(main, start.GetSettingData);
+            Call(main, "setEditDataFormat");
+            Call(main, "detectColorInformation");
+            Call(main, "initializeSetting");
+            return main;
+        }
+
+        [Fact]
+        public void AboutBoxShowsNameAndVersion()
+        {
+            using (var about = new FrmAboutBox())
+            {
+                Assert.Equal(Resources.AboutTitleName, ((Label)Field(about, "lbTitleName")).Text);
+                Assert.Contains(typeof(FrmMain).Assembly.GetName().Version.ToString(), ((Label)Field(about, "lbVersionName")).Text);
+            }
+        }
+
+        [Fact]
+        public void HelpOpensTheShippedDocumentInTheHelpViewer()
+        {
+            string record = Path.Combine(Path.GetTempPath(), "la-help-viewer.txt");
+            string viewer = Path.Combine(Path.GetTempPath(), "la-help-viewer.sh");
+            File.Delete(record);
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" > " + record + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            using (var main = new FrmMain())
+            {
+                typeof(FrmMain).GetField("appFolderPath", Private).SetValue(main, AppDomain.CurrentDomain.BaseDirectory);
+                Call(main, "helpToolStripMenuItem1_Click", main, EventArgs.Empty);
+            }
+            for (int i = 0; i < 50 && !File.Exists(record); i++)
+                System.Threading.Thread.Sleep(100);
+            string opened = File.ReadAllText(record).Trim();
+            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Document", Resources.HelpFileName), opened);
+            Assert.True(File.Exists(opened));
+        }
+
+        [Fact]
+        public void CellCutWithCtrlXLandsInTheCellPastedWithCtrlV()
+        {
+            using (var main = NewMainForm())
+            {
+                var grid = (DataGridView)Field(main, "dataGridPattern");
+                grid[0, 1].Style.BackColor = Color.Red;
+                grid[0, 1].Tag = 1;
+                grid.CurrentCell = grid[0, 1];
+                Call(main, "gridKeyDown", grid, new KeyEventArgs(Keys.Control | Keys.X));
+                grid.CurrentCell = grid[0, 5];
+                Call(main, "gridKeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
+                Assert.Equal(Color.Red, grid[0, 5].Style.BackColor);
+                Assert.Equal(1, grid[0, 5].Tag);
+            }
+        }
+    }
+}
