@@ -10,6 +10,7 @@ namespace LADataEditor.Tests
         [Fact]
         public void StartDialogHandsNewDataAndOpenedFileToTheMainForm()
         {
+            File.Delete(Path.Combine(Application.StartupPath, "default.dat"));
             using (var start = new FrmStart())
             {
                 start.createNewData();
