@@ -581,6 +581,8 @@ namespace LADataEditor
             PropertyInfo propertyInfo = dgvType.GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic);
             propertyInfo.SetValue(dataGridPattern, true, null);
 
+            // Mono's Columns.Clear trips over a column still selected by a header click: clear the selection first
+            dataGridPattern.ClearSelection();
             // データ列の項目をクリアする
             dataGridPattern.Columns.Clear();
 
