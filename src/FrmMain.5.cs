@@ -784,6 +784,10 @@ namespace LADataEditor
                 dataGridStopPattern[0, 0].Style.BackColor = Color.Gray;
 
             }
+            // Mono's Cells[i] setter above inserts instead of replacing: drop the cells it pushed past the last column
+            foreach (DataGridView grid in new[] { dataGridPattern, dataGridStopPattern })
+                foreach (DataGridViewRow row in grid.Rows)
+                    while (row.Cells.Count > grid.Columns.Count) row.Cells.RemoveAt(grid.Columns.Count);
         }
         /// <summary>
         /// ステップ数コントロールのセットを行う
