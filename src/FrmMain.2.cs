@@ -907,7 +907,7 @@ namespace LADataEditor
         {
             this.releaseCopyStatus();
 
-            this.settingData.Mode2Data.DataList[smartModeDataIndex] = (Mode2ItemBase)copyGrpData;
+            this.settingData.Mode2Data.DataList[smartModeDataIndex] = (Mode2ItemBase)((Mode2ItemBase)copyGrpData).Clone();
 
             // パターンを入力する 2020.5.1
             displaySmartModeParameter();

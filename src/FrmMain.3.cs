@@ -464,6 +464,7 @@ namespace LADataEditor
             displaySmartModeParameter();
 
             this.lbPatternNo.Text = "1";
+            this.smartModeCycleDataIndex = 0;
 
             if (simulation != null && simulation.IsRunSiulation)
             {

@@ -655,6 +655,8 @@ namespace LADataEditor
                 if (hit.Type == DataGridViewHitTestType.ColumnHeader)
                 {
                     dgv.SelectionMode = DataGridViewSelectionMode.FullColumnSelect;
+                    // Mono makes a cell current only for a click on a cell: make the clicked column current
+                    dgv.CurrentCell = dgv[hit.ColumnIndex, 0];
                 }
             }
         }

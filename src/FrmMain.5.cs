@@ -784,10 +784,14 @@ namespace LADataEditor
                 dataGridStopPattern[0, 0].Style.BackColor = Color.Gray;
 
             }
-            // Mono's Cells[i] setter above inserts instead of replacing: drop the cells it pushed past the last column
+            // Mono's Cells[i] setter above inserts instead of replacing: drop the cells it pushed past the last column,
+            // after letting go of the current cell, which on a shown grid is one of them
             foreach (DataGridView grid in new[] { dataGridPattern, dataGridStopPattern })
+            {
+                grid.CurrentCell = null;
                 foreach (DataGridViewRow row in grid.Rows)
                     while (row.Cells.Count > grid.Columns.Count) row.Cells.RemoveAt(grid.Columns.Count);
+            }
         }
         /// <summary>
         /// ステップ数コントロールのセットを行う

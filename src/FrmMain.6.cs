@@ -133,6 +133,8 @@ namespace LADataEditor
             radio1sSecond.CheckedChanged += radioTimeSpan_CheckedChanged;
             dataGridPattern.CellValueChanged += dataGridPattern_CellValueChanged;
             dataGridStopPattern.CellValueChanged += dataGridStopPattern_CellValueChanged;
+            // Mono does not repaint a cell whose Style.BackColor alone changed
+            dataGridPattern.Invalidate();
         }
 
         /// <summary>

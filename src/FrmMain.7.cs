@@ -459,8 +459,11 @@ namespace LADataEditor
         {
             bool success = true;
 
-            this.dataGridPattern.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            this.dataGridStopPattern.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            // Mono raises CellValueChanged on a CommitEdit with no edit in progress: commit only an edit
+            if (this.dataGridPattern.IsCurrentCellInEditMode)
+                this.dataGridPattern.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            if (this.dataGridStopPattern.IsCurrentCellInEditMode)
+                this.dataGridStopPattern.CommitEdit(DataGridViewDataErrorContexts.Commit);
 
             // 共通データ取得
             CommonData common = this.settingData.CommonData;

@@ -262,22 +262,27 @@ namespace LADataEditor
 
                                     case 1:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
                                         break;
 
                                     case 2:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
                                         break;
 
                                     case 3:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
                                         break;
 
                                     case 4:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
                                         break;
 
                                     case 5:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
                                         break;
 
                                     case 6:
@@ -322,22 +327,27 @@ namespace LADataEditor
 
                                     case 1:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
                                         break;
 
                                     case 2:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
                                         break;
 
                                     case 3:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
                                         break;
 
                                     case 4:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
                                         break;
 
                                     case 5:
                                         dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
+                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
                                         break;
 
                                     case 6:
