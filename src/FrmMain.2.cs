@@ -334,7 +334,10 @@ namespace LADataEditor
                     }
 
                     setEditDataFormat();
+                    // the backup in the trimmed form that closing and Open compare with, then the full form again for editing
+                    deleteNeedlessData();
                     this.backupData = settingData.CreateSaveData();
+                    setEditDataFormat();
 
                     this.initializeSetting();
                     this.tabControlModeSetting.SelectedIndex = 0;
@@ -405,8 +408,6 @@ namespace LADataEditor
             ret = dialog.ShowDialog(this);
             if (ret == DialogResult.OK)
             {
-                this.readFilePath = dialog.FileName;
-                loadFilePath = dialog.FileName;
                 byte[] fileByteData;
                 bool success = true;
 
@@ -417,12 +418,16 @@ namespace LADataEditor
                 catch(Exception ex)
                 {
                     MessageBox.Show(ex.Message + "\r\n\r\n" + dialog.FileName, toolStripMenuItemRead.Text + " - Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    // the file is refused: the data being edited goes back to its full form, as after Cancel
+                    this.setEditDataFormat();
                     return;
                 }
 
 
                 if (success == true)
                 {
+                    this.readFilePath = dialog.FileName;
+                    loadFilePath = dialog.FileName;
                     backupData = fileByteData;
 
                     settingData.Mode2Data.SetMode2type(fileByteData);
@@ -442,6 +447,7 @@ namespace LADataEditor
                 else if (success == false)
                 {
                     MessageBox.Show(Resources.MsgErr_08 + "\r\n\r\n" + dialog.FileName, toolStripMenuItemRead.Text + " - Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    this.setEditDataFormat();
                     return;
                 }
             }

@@ -785,10 +785,12 @@ namespace LADataEditor
         private bool loadDataFile(string filePath, out byte[] loadData)
         {
             bool success = true;
+            // read into new data, so that a refused file leaves the data being edited as it was
+            SettingDataFile loadedData = new SettingDataFile();
 
             try
             {
-                loadData = this.settingData.Load(filePath);
+                loadData = loadedData.Load(filePath);
 
                 if (loadData.Length <= 0)
                 {
@@ -801,6 +803,10 @@ namespace LADataEditor
                 throw new Exception(Resources.MsgErr_08 + "\r\n" + ex.Message);
             }
 
+            if (success)
+            {
+                this.settingData = loadedData;
+            }
             return success;
         }
 
