@@ -1,42 +1,21 @@
-using System;
-using System.Collections.ObjectModel;
-using System.Reflection;
+using System.Drawing;
 using System.Windows.Forms;
 using LADataEditor;
 using Xunit;
+using static LADataEditor.Tests.MainFormDriver;
 
 namespace LADataEditor.Tests
 {
     public class GridRebuildTests
     {
-        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static void Call(FrmMain main, string name, params object[] args) =>
-            typeof(FrmMain).GetMethod(name, Private, null, Type.GetTypeArray(args), null).Invoke(main, args);
-
-        // new data of smart-mode type 2, set up as FrmMain_Load does it after the start dialog
-        private static DataGridView NewType2Grid(FrmMain main)
-        {
-            typeof(FrmMain).GetField("appFolderPath", Private).SetValue(main, AppDomain.CurrentDomain.BaseDirectory);
-            ConstantList.CreateList();
-            Call(main, "initializeColorPaletteManager");
-            var start = new FrmStart();
-            start.createNewData();
-            start.GetSettingData.Mode2Data.Mode2Type = 2;
-            start.GetSettingData.Mode2Data.DataList = new ObservableCollection<Mode2ItemBase>();
-            typeof(FrmMain).GetField("settingData", Private).SetValue(main, start.GetSettingData);
-            Call(main, "setEditDataFormat");
-            Call(main, "detectColorInformation");
-            Call(main, "initializeSetting");
-            return (DataGridView)typeof(FrmMain).GetField("dataGridPattern", Private).GetValue(main);
-        }
+        private static DataGridView Grid(FrmMain main) => (DataGridView)Field(main, "dataGridPattern");
 
         [Fact]
         public void PatternGridIsRebuiltAfterAColumnHeaderWasSelected()
         {
-            using (var main = new FrmMain())
+            using (var main = NewMainForm(2))
             {
-                var grid = NewType2Grid(main);
+                var grid = Grid(main);
                 Assert.Equal(63, grid.Columns.Count);
 
                 // a click on a column header, as setSelectionMode does it
@@ -48,29 +27,62 @@ namespace LADataEditor.Tests
                 Call(main, "initializeSetting");
                 Assert.Equal(63, grid.Columns.Count);
                 Assert.Equal(10, grid.Rows.Count);
+                foreach (DataGridViewRow row in grid.Rows)
+                    Assert.Equal(63, row.Cells.Count);
             }
         }
 
         [Fact]
-        public void PatternColumnIsPastedOntoAnother()
+        public void ShownPatternGridTakesClicksAfterEachRebuild()
         {
-            using (var main = new FrmMain())
+            using (var main = NewMainForm(2, shown: true))
             {
-                var grid = NewType2Grid(main);
-                // copy No.1 by its header, select No.2 by its header, paste
-                grid.SelectionMode = DataGridViewSelectionMode.FullColumnSelect;
-                grid.Columns[0].Selected = true;
-                Call(main, "copyGridCol", grid);
-                foreach (var name in new[] { "editingGridType", "selectedGridType" })
-                {
-                    var field = typeof(FrmMain).GetField(name, Private);
-                    field.SetValue(main, Enum.Parse(field.FieldType, "Pattern"));
-                }
-                grid.CurrentCell = grid[1, 0];
-                Call(main, "pasteGridCol", grid);
-                Assert.Equal(true, grid[1, 0].Value);
-                foreach (DataGridViewRow row in grid.Rows)
-                    Assert.Equal(63, row.Cells.Count);
+                var grid = Grid(main);
+                grid.CurrentCell = grid[3, 1];
+                // a type change, File > New or File > Open rebuilds the shown grid, twice here
+                Call(main, "initializeSetting");
+                Call(main, "initializeSetting");
+                grid.CurrentCell = grid[5, 2];
+                Assert.Equal(5, grid.CurrentCell.ColumnIndex);
+            }
+        }
+
+        [Fact]
+        public void PatternColumnsAreCopiedCutAndInsertedWhereTheirHeadersAreClicked()
+        {
+            using (var main = NewMainForm(2, shown: true))
+            {
+                var grid = Grid(main);
+                grid[0, 1].Style.BackColor = Color.Red;
+                grid[0, 1].Tag = 1;
+                grid[1, 2].Style.BackColor = Color.Blue;
+                grid[1, 2].Tag = 7;
+                grid.CurrentCell = grid[1, 1];
+
+                // No.1 by its header, Ctrl+C; No.3 by its header, Ctrl+V: the copy lands in No.3, not in No.2
+                ClickHeader(grid, 0);
+                PressKeys(main, grid, Keys.Control | Keys.C);
+                ClickHeader(grid, 2);
+                PressKeys(main, grid, Keys.Control | Keys.V);
+                Assert.Equal(1, grid[2, 1].Tag);
+                Assert.NotEqual(1, grid[1, 1].Tag);
+
+                // cut No.3 and paste it at No.2: No.2's colours move to No.3, data (Tag) and screen alike
+                ClickHeader(grid, 2);
+                PressKeys(main, grid, Keys.Control | Keys.X);
+                ClickHeader(grid, 1);
+                PressKeys(main, grid, Keys.Control | Keys.V);
+                Assert.Equal(1, grid[1, 1].Tag);
+                Assert.Equal(7, grid[2, 2].Tag);
+                Assert.Equal(Color.Blue, grid[2, 2].Style.BackColor);
+
+                // insert copied pattern: No.1 copied, No.3 selected, the new No.3 is the copy
+                ClickHeader(grid, 0);
+                PressKeys(main, grid, Keys.Control | Keys.C);
+                ClickHeader(grid, 2);
+                Call(main, "insertCopyPtnToolStripMenuItem_Click", main, System.EventArgs.Empty);
+                Assert.Equal(1, grid[2, 1].Tag);
+                Assert.Equal(7, grid[3, 2].Tag);
             }
         }
     }
