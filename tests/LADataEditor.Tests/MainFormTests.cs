@@ -6,33 +6,13 @@ using System.Windows.Forms;
 using LADataEditor;
 using LADataEditor.Properties;
 using Xunit;
+using static LADataEditor.Tests.MainFormDriver;
 
 namespace LADataEditor.Tests
 {
     public class MainFormTests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static object Field(object obj, string name) => obj.GetType().GetField(name, Private).GetValue(obj);
-
-        private static object Call(object obj, string name, params object[] args) =>
-            typeof(FrmMain).GetMethod(name, Private, null, Type.GetTypeArray(args), null).Invoke(obj, args);
-
-        // FrmMain with new data set up as FrmMain_Load does it after the start dialog, without showing any dialog.
-        private static FrmMain NewMainForm()
-        {
-            var main = new FrmMain();
-            typeof(FrmMain).GetField("appFolderPath", Private).SetValue(main, AppDomain.CurrentDomain.BaseDirectory);
-            ConstantList.CreateList();
-            Assert.True(((Result)Call(main, "initializeColorPaletteManager")).IsSuccess);
-            var start = new FrmStart();
-            start.createNewData();
-            typeof(FrmMain).GetField("settingData", Private).SetValue(main, start.GetSettingData);
-            Call(main, "setEditDataFormat");
-            Call(main, "detectColorInformation");
-            Call(main, "initializeSetting");
-            return main;
-        }
 
         [Fact]
         public void AboutBoxShowsNameAndVersion()
