@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -61,21 +63,107 @@ namespace LADataEditor.Tests
         }
 
         [Fact]
-        public void ReducedBrightnessClearsTheColoursAndSineCurveFillsTheGroup()
+        public void GroupResetAndReducedBrightnessClearTheColoursAndSineCurveFillsTheGroup()
         {
             using (var main = NewMainForm(2))
             {
                 Paint(main, 0, 1);
                 Call(main, "updateSmartModeParameter");
-                // what the reduced-brightness box does once its question is answered
+                // what Reset group and the reduced-brightness box do once their question is answered
                 Call(main, "initiaizeSmartColorData");
+                Call(main, "displaySmartModeParameter");
+                Call(main, "setPreviewPicColor");
                 Assert.Equal(0, Group(main, 0).DataList[0].Step5BrightR_val);
+                Assert.NotEqual(1, Grid(main)[0, 1].Tag);
+                Assert.NotEqual(Color.Red.ToArgb(), ((Label)Field(main, "lbSmartModeStep5")).BackColor.ToArgb());
 
                 var sine = (ColorPaletteManager)Field(main, "colorPaletteManager");
                 int id = sine.GetPalette(ColorPaletteManager.PaletteType.SineCurveSlow).Keys.First();
                 Assert.True(((Result)Call(main, "setSinePattern", Group(main, 0), 5, id, Constants.SineCurveCycle.Slow)).IsSuccess);
                 int patterns = sine.GetSlowSineCurvePalette(id).Table.Count;
                 Assert.Equal(patterns, Group(main, 0).DataList.Count(p => p.DataUse));
+            }
+        }
+
+        [Fact]
+        public void HoldTimeAbove3600IsRefusedAndTheCellGoesBack()
+        {
+            using (var main = NewMainForm(2))
+            {
+                var cell = Grid(main)[0, 7];
+                Grid(main).CurrentCell = cell;
+                Call(main, "dataGridPattern_CellBeginEdit", Grid(main), new DataGridViewCellCancelEventArgs(0, 7));
+                Assert.Empty(Answering(main, () => cell.Value = "3600"));
+                Call(main, "dataGridPattern_CellBeginEdit", Grid(main), new DataGridViewCellCancelEventArgs(0, 7));
+                Assert.Equal(new[] { Properties.Resources.MsgTitle_03 }, Answering(main, () => cell.Value = "3601"));
+                Assert.Equal(3600, cell.Value);
+            }
+        }
+
+        [Fact]
+        public void FiveTiersBecomeThreeAndTheTwoLowestStepsAreCleared()
+        {
+            using (var main = NewMainForm(2))
+            {
+                Paint(main, 0, 5);
+                Call(main, "updateSmartModeParameter");
+                Assert.NotEqual(0, Group(main, 0).DataList[0].Step1BrightR_val);
+                // the painted group is off the screen when the tiers change
+                ((ComboBox)Field(main, "comboSmartModeGroupNo")).SelectedIndex = 1;
+                // what the tier box's question sets once answered; the box then asks no more
+                Data(main).CommonData.StepCount = 3;
+                SetField(main, "stepChangeInfo", Enum.ToObject(Field(main, "stepChangeInfo").GetType(), 1));
+                ((ComboBox)Field(main, "comboStepCount")).SelectedItem = ConstantList.StepCountList[2].Label;
+                Assert.Equal(0, Group(main, 0).DataList[0].Step1BrightR_val);
+            }
+        }
+
+        [Fact]
+        public void PatternsKeepTheirColoursWhenTheSmartModeTypeChangesBetween2And3()
+        {
+            using (var main = NewMainForm(2))
+            {
+                Paint(main, 0, 1);
+                Call(main, "updateSmartModeParameter");
+                foreach (byte type in new byte[] { 3, 2 })
+                {
+                    // what comboSmartMode's handler does once its question is answered
+                    var before = Data(main).Mode2Data;
+                    Data(main).Mode2Data = new Mode2Data { Mode2Type = type };
+                    Call(main, "setEditDataFormat");
+                    Data(main).Mode2Data.Convert(before);
+                    Call(main, "displaySmartModeParameter");
+                    Assert.Equal(1, Grid(main)[0, 1].Tag);
+                }
+                Assert.NotEqual(0, Group(main, 0).DataList[0].Step5BrightR_val);
+            }
+        }
+
+        [Fact]
+        public void PreviewPlaysTheUsedPatternsInTurnForTheirHoldTimesUntilStopped()
+        {
+            using (var main = NewMainForm(2))
+            {
+                Group(main, 0).DataList[0].LightTimeNum_val = 3;
+                Group(main, 0).DataList[1].DataUse = true;
+                Group(main, 0).DataList[1].LightTimeNum_val = 3;
+                Call(main, "displaySmartModeParameter");
+                Call(main, "btnPreviwPlayback_Click", main, EventArgs.Empty);
+                var shown = new List<KeyValuePair<string, long>>();
+                var clock = Stopwatch.StartNew();
+                while (clock.ElapsedMilliseconds < 1000)
+                {
+                    Application.DoEvents();
+                    string no = ((Label)Field(main, "lbPatternNo")).Text;
+                    if (shown.Count == 0 || shown.Last().Key != no)
+                        shown.Add(new KeyValuePair<string, long>(no, clock.ElapsedMilliseconds));
+                }
+                Assert.Equal(new[] { "1", "2", "1" }, shown.Take(3).Select(s => s.Key));
+                // 3 x 100 ms each
+                Assert.InRange(shown[2].Value - shown[1].Value, 250, 450);
+
+                Call(main, "btnPreviwStop_Click", main, EventArgs.Empty);
+                Assert.False(((Simulation)Field(main, "simulation")).IsRunSiulation);
             }
         }
 
@@ -94,17 +182,46 @@ namespace LADataEditor.Tests
                 Grid(main).CurrentCell = Grid(main)[0, 0];
                 Call(main, "deleteGridCol");
                 Assert.NotEqual(0, Group(main, 0).DataList[0].Step5BrightR_val);
+
+                // No.1 stays while No.2 is unused
+                Grid(main).CurrentCell = Grid(main)[0, 0];
+                Assert.Equal(new[] { Properties.Resources.MsgTitle_8 }, Answering(main, () => Call(main, "deleteGridCol")));
+                Assert.NotEqual(0, Group(main, 0).DataList[0].Step5BrightR_val);
             }
         }
 
         [Fact]
-        public void WindowWithoutChangesClosesWithoutAsking()
+        public void WindowClosesWithoutAskingOnlyWhileTheDataIsUnchanged()
         {
             using (var main = NewMainForm())
             {
                 var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                Call(main, "FrmMain_FormClosing", main, closing);
+                Assert.Empty(Answering(main, () => Call(main, "FrmMain_FormClosing", main, closing)));
                 Assert.False(closing.Cancel);
+
+                // after an edit, what the handler compares before it asks differs
+                Paint(main, 0, 1);
+                Assert.True((bool)Call(main, "updateSettingParameter"));
+                Call(main, "deleteNeedlessData");
+                Assert.NotEqual((byte[])Field(main, "backupData"), Data(main).CreateSaveData());
+            }
+        }
+
+        [Fact]
+        public void TimeUnitAndHoldTimesGoBetweenTheGroupAndTheScreen()
+        {
+            using (var main = NewMainForm(2))
+            {
+                // the step after the time-unit question: the screen is read back and shown again
+                Group(main, 0).LightTimeUnit_val = 1;
+                Group(main, 0).DataList[0].LightTimeNum_val = 7;
+                Call(main, "displaySmartModeParameter");
+                Assert.True(((RadioButton)Field(main, "radio1sSecond")).Checked);
+                Group(main, 0).LightTimeUnit_val = 0;
+                Group(main, 0).DataList[0].LightTimeNum_val = 0;
+                Call(main, "updateSmartModeParameter");
+                Assert.Equal(1, Group(main, 0).LightTimeUnit_val);
+                Assert.Equal(7, Group(main, 0).DataList[0].LightTimeNum_val);
             }
         }
     }

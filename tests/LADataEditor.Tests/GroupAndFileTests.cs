@@ -76,15 +76,7 @@ namespace LADataEditor.Tests
             using (var main = NewMainForm(2))
             {
                 // File > New, its question and the model dialog answered with OK
-                var answer = new Timer { Interval = 200 };
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
-                        box.DialogResult = DialogResult.OK;
-                };
-                answer.Start();
-                Call(main, "toolStripMenuItemCreateNewData_Click", main, EventArgs.Empty);
-                answer.Stop();
+                Answering(main, () => Call(main, "toolStripMenuItemCreateNewData_Click", main, EventArgs.Empty));
                 Assert.Equal(63, ((Mode2ItemType2)Data(main).Mode2Data.DataList[0]).DataList.Count);
 
                 // what closing the window and File > Open compare

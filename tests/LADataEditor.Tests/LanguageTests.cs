@@ -20,16 +20,8 @@ namespace LADataEditor.Tests
         // Clicks a Language menu item with the given Tag, answering the confirmation with OK.
         private static void ClickLanguage(FrmMain main, string tag)
         {
-            var answer = new Timer { Interval = 200 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
-                    box.DialogResult = DialogResult.OK;
-            };
-            answer.Start();
-            typeof(FrmMain).GetMethod("toolStripMenuItemLanguageSubItem_Click", Private)
-                .Invoke(main, new object[] { new ToolStripMenuItem { Tag = tag }, EventArgs.Empty });
-            answer.Stop();
+            MainFormDriver.Answering(main, () => typeof(FrmMain).GetMethod("toolStripMenuItemLanguageSubItem_Click", Private)
+                .Invoke(main, new object[] { new ToolStripMenuItem { Tag = tag }, EventArgs.Empty }));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LADataEditor;
@@ -53,6 +55,25 @@ namespace LADataEditor.Tests
             var args = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             typeof(Control).GetMethod("OnMouseDown", Private).Invoke(grid, new object[] { args });
             typeof(Control).GetMethod("OnMouseUp", Private).Invoke(grid, new object[] { args });
+        }
+
+        // runs a job while a timer answers OK to each box it shows; gives the boxes' captions
+        public static List<string> Answering(FrmMain main, Action job)
+        {
+            var captions = new List<string>();
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible).ToList())
+                {
+                    captions.Add(box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            job();
+            answer.Stop();
+            return captions;
         }
 
         public static void PressKeys(FrmMain main, DataGridView grid, Keys keys) =>
