@@ -14,12 +14,6 @@ namespace LADataEditor.Tests
     // The editing jobs of the main window, driven through its handlers; where a job asks first, its step after the question.
     public class EditingJobTests
     {
-        private static SettingDataFile Data(FrmMain main) => (SettingDataFile)Field(main, "settingData");
-
-        private static Mode2ItemType2 Group(FrmMain main, int index) => (Mode2ItemType2)Data(main).Mode2Data.DataList[index];
-
-        private static DataGridView Grid(FrmMain main) => (DataGridView)Field(main, "dataGridPattern");
-
         // paints pattern column, step row with colour 1 of the palette, as a click with the palette on does
         private static void Paint(FrmMain main, int column, int row)
         {
@@ -48,17 +42,17 @@ namespace LADataEditor.Tests
         {
             using (var main = NewMainForm())
             {
-                byte[] before = Data(main).CreateSaveData();
+                byte[] before = SettingData(main).CreateSaveData();
                 var index = ((ColorPaletteManager)Field(main, "colorPaletteManager")).GetPalette(ColorPaletteManager.PaletteType.Index);
                 foreach (int step in new[] { 1, 2, 3, 4, 5 })
                     ((Label)Field(main, "lbSignalModeStep" + step)).Tag = index.Keys.Last();
                 ((ComboBox)Field(main, "comboSignalModeBuzzerNo")).SelectedIndex = 3;
                 ((ComboBox)Field(main, "comboSignalModeFlashRate")).SelectedIndex = 1;
                 Assert.True((bool)Call(main, "updateSignalModeParameter"));
-                byte[] saved = Data(main).CreateSaveData();
+                byte[] saved = SettingData(main).CreateSaveData();
                 Assert.Equal(ConstantList.BuzzerList[3].Key, saved[10] & 0x0F);
                 Assert.NotEqual(before.Skip(3).Take(7), saved.Skip(3).Take(7));
-                Assert.Equal(ConstantList.BlinkingCycle1[1].Key, Data(main).Mode1Data.BlinkCycle_val);
+                Assert.Equal(ConstantList.BlinkingCycle1[1].Key, SettingData(main).Mode1Data.BlinkCycle_val);
             }
         }
 
@@ -111,7 +105,7 @@ namespace LADataEditor.Tests
                 // the painted group is off the screen when the tiers change
                 ((ComboBox)Field(main, "comboSmartModeGroupNo")).SelectedIndex = 1;
                 // what the tier box's question sets once answered; the box then asks no more
-                Data(main).CommonData.StepCount = 3;
+                SettingData(main).CommonData.StepCount = 3;
                 SetField(main, "stepChangeInfo", Enum.ToObject(Field(main, "stepChangeInfo").GetType(), 1));
                 ((ComboBox)Field(main, "comboStepCount")).SelectedItem = ConstantList.StepCountList[2].Label;
                 Assert.Equal(0, Group(main, 0).DataList[0].Step1BrightR_val);
@@ -128,10 +122,10 @@ namespace LADataEditor.Tests
                 foreach (byte type in new byte[] { 3, 2 })
                 {
                     // what comboSmartMode's handler does once its question is answered
-                    var before = Data(main).Mode2Data;
-                    Data(main).Mode2Data = new Mode2Data { Mode2Type = type };
+                    var before = SettingData(main).Mode2Data;
+                    SettingData(main).Mode2Data = new Mode2Data { Mode2Type = type };
                     Call(main, "setEditDataFormat");
-                    Data(main).Mode2Data.Convert(before);
+                    SettingData(main).Mode2Data.Convert(before);
                     Call(main, "displaySmartModeParameter");
                     Assert.Equal(1, Grid(main)[0, 1].Tag);
                 }
@@ -203,7 +197,7 @@ namespace LADataEditor.Tests
                 Paint(main, 0, 1);
                 Assert.True((bool)Call(main, "updateSettingParameter"));
                 Call(main, "deleteNeedlessData");
-                Assert.NotEqual((byte[])Field(main, "backupData"), Data(main).CreateSaveData());
+                Assert.NotEqual((byte[])Field(main, "backupData"), SettingData(main).CreateSaveData());
             }
         }
 

@@ -8,8 +8,6 @@ namespace LADataEditor.Tests
 {
     public class GridRebuildTests
     {
-        private static DataGridView Grid(FrmMain main) => (DataGridView)Field(main, "dataGridPattern");
-
         [Fact]
         public void PatternGridIsRebuiltAfterAColumnHeaderWasSelected()
         {

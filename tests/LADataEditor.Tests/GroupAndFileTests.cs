@@ -11,18 +11,15 @@ namespace LADataEditor.Tests
 {
     public class GroupAndFileTests
     {
-        private static SettingDataFile Data(FrmMain main) => (SettingDataFile)Field(main, "settingData");
-
         private static int Step1Red(FrmMain main, int group) =>
-            ((Mode2ItemType2)Data(main).Mode2Data.DataList[group]).DataList[0].Step1BrightR_val +
-            ((Mode2ItemType2)Data(main).Mode2Data.DataList[group]).DataList[0].Step5BrightR_val;
+            Group(main, group).DataList[0].Step1BrightR_val + Group(main, group).DataList[0].Step5BrightR_val;
 
         [Fact]
         public void GroupIsCopiedAndPastedWithTheButtonAndTheEditMenu()
         {
             using (var main = NewMainForm(2))
             {
-                var grid = (DataGridView)Field(main, "dataGridPattern");
+                var grid = Grid(main);
                 var groupNo = (ComboBox)Field(main, "comboSmartModeGroupNo");
                 grid[0, 1].Tag = 1;
                 Call(main, "copyGrpToolStripMenuItem_Click", main, EventArgs.Empty);
@@ -34,7 +31,7 @@ namespace LADataEditor.Tests
                 Call(main, "pasteGrpToolStripMenuItem_Click", main, EventArgs.Empty);
                 groupNo.SelectedIndex = 6;
                 Call(main, "btnSmartModeGPaste_Click", main, EventArgs.Empty);
-                var groups = Data(main).Mode2Data.DataList;
+                var groups = SettingData(main).Mode2Data.DataList;
                 Assert.All(new[] { 4, 5, 6 }, g => Assert.Equal(Step1Red(main, 0), Step1Red(main, g)));
                 // each paste is a group of its own
                 Assert.NotSame(groups[4], groups[5]);
@@ -49,11 +46,11 @@ namespace LADataEditor.Tests
             File.WriteAllBytes(path, new byte[] { 0xB3, 0x11, 0x37, 0x42, 0x99, 0x00, 0xFE, 0x10 });
             using (var main = NewMainForm(2))
             {
-                byte[] before = Data(main).CreateSaveData();
+                byte[] before = SettingData(main).CreateSaveData();
                 var load = typeof(FrmMain).GetMethod("loadDataFile", BindingFlags.Instance | BindingFlags.NonPublic);
                 var ex = Assert.Throws<TargetInvocationException>(() => load.Invoke(main, new object[] { path, null }));
                 Assert.Contains(Properties.Resources.MsgErr_08, ex.InnerException.Message);
-                Assert.Equal(before, Data(main).CreateSaveData());
+                Assert.Equal(before, SettingData(main).CreateSaveData());
 
                 // a good file is taken over
                 var other = new SettingDataFile();
@@ -63,7 +60,7 @@ namespace LADataEditor.Tests
                 var args = new object[] { path, null };
                 Assert.True((bool)load.Invoke(main, args));
                 Assert.Equal(saved, args[1]);
-                Assert.Equal(3, Data(main).CommonData.StepCount);
+                Assert.Equal(3, SettingData(main).CommonData.StepCount);
             }
         }
 
@@ -77,12 +74,12 @@ namespace LADataEditor.Tests
             {
                 // File > New, its question and the model dialog answered with OK
                 Answering(main, () => Call(main, "toolStripMenuItemCreateNewData_Click", main, EventArgs.Empty));
-                Assert.Equal(63, ((Mode2ItemType2)Data(main).Mode2Data.DataList[0]).DataList.Count);
+                Assert.Equal(63, Group(main, 0).DataList.Count);
 
                 // what closing the window and File > Open compare
                 Call(main, "updateSettingParameter");
                 Call(main, "deleteNeedlessData");
-                Assert.Equal((byte[])Field(main, "backupData"), Data(main).CreateSaveData());
+                Assert.Equal((byte[])Field(main, "backupData"), SettingData(main).CreateSaveData());
             }
         }
     }

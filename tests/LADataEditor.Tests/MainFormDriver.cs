@@ -18,6 +18,12 @@ namespace LADataEditor.Tests
 
         public static void SetField(object obj, string name, object value) => obj.GetType().GetField(name, Private).SetValue(obj, value);
 
+        public static SettingDataFile SettingData(FrmMain main) => (SettingDataFile)Field(main, "settingData");
+
+        public static Mode2ItemType2 Group(FrmMain main, int index) => (Mode2ItemType2)SettingData(main).Mode2Data.DataList[index];
+
+        public static DataGridView Grid(FrmMain main) => (DataGridView)Field(main, "dataGridPattern");
+
         public static object Call(FrmMain main, string name, params object[] args) =>
             typeof(FrmMain).GetMethod(name, Private, null, Type.GetTypeArray(args), null).Invoke(main, args);
 

@@ -50,7 +50,7 @@ namespace LADataEditor.Tests
         {
             using (var main = NewMainForm())
             {
-                var grid = (DataGridView)Field(main, "dataGridPattern");
+                var grid = Grid(main);
                 grid[0, 1].Style.BackColor = Color.Red;
                 grid[0, 1].Tag = 1;
                 grid.CurrentCell = grid[0, 1];
