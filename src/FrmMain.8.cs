@@ -217,6 +217,10 @@ namespace LADataEditor
                 {
                     if (selectedGridType == SelectedGridType.Pattern)
                     {
+                        dataGridPattern.CellValueChanged +=
+                            new DataGridViewCellEventHandler(dataGridPattern_CellValueChanged);
+                        dataGridStopPattern.CellValueChanged +=
+                            new DataGridViewCellEventHandler(dataGridStopPattern_CellValueChanged);
                         return;
                     }
                 }
@@ -381,6 +385,10 @@ namespace LADataEditor
                     else
                     {
                         // 切り取り → 同列へ貼り付け
+                        dataGridPattern.CellValueChanged +=
+                            new DataGridViewCellEventHandler(dataGridPattern_CellValueChanged);
+                        dataGridStopPattern.CellValueChanged +=
+                            new DataGridViewCellEventHandler(dataGridStopPattern_CellValueChanged);
                         return;
                     }
                 }
@@ -399,22 +407,27 @@ namespace LADataEditor
                                     
                             case 1:
                                 dgv[paste_col_index, paste_row_index].Style.BackColor = copydgv[selectGridCols[0].Index, paste_row_index].Style.BackColor;
+                                dgv[paste_col_index, paste_row_index].Tag = copydgv[selectGridCols[0].Index, paste_row_index].Tag;
                                 break;
 
                             case 2:
                                 dgv[paste_col_index, paste_row_index].Style.BackColor = copydgv[selectGridCols[0].Index, paste_row_index].Style.BackColor;
+                                dgv[paste_col_index, paste_row_index].Tag = copydgv[selectGridCols[0].Index, paste_row_index].Tag;
                                 break;
 
                             case 3:
                                 dgv[paste_col_index, paste_row_index].Style.BackColor = copydgv[selectGridCols[0].Index, paste_row_index].Style.BackColor;
+                                dgv[paste_col_index, paste_row_index].Tag = copydgv[selectGridCols[0].Index, paste_row_index].Tag;
                                 break;
 
                             case 4:
                                 dgv[paste_col_index, paste_row_index].Style.BackColor = copydgv[selectGridCols[0].Index, paste_row_index].Style.BackColor;
+                                dgv[paste_col_index, paste_row_index].Tag = copydgv[selectGridCols[0].Index, paste_row_index].Tag;
                                 break;
 
                             case 5:
                                 dgv[paste_col_index, paste_row_index].Style.BackColor = copydgv[selectGridCols[0].Index, paste_row_index].Style.BackColor;
+                                dgv[paste_col_index, paste_row_index].Tag = copydgv[selectGridCols[0].Index, paste_row_index].Tag;
                                 break;
 
                             case 6:
@@ -571,8 +584,8 @@ namespace LADataEditor
             this.dataGridPattern.Refresh();
 
             // 挿入位置がコピー先(pos)より左か右かで、
-            // 貼り付け時にコピー元の列が1つ右へずれているので補正する
-            if(copy_col_index >= paste_col_index)
+            // 貼り付け時にパターングリッドのコピー元の列が1つ右へずれているので補正する
+            if(editingGridType == SelectedGridType.Pattern && copy_col_index >= paste_col_index)
             {
                 copy_col_index++;
             }

@@ -83,5 +83,30 @@ namespace LADataEditor.Tests
                 Assert.Equal(7, grid[3, 2].Tag);
             }
         }
+
+        [Fact]
+        public void ACutPastedOnItsOwnColumnKeepsEditsCheckedAndTheStopPatternIsInsertedAtNo1()
+        {
+            using (var main = NewMainForm(2, shown: true))
+            {
+                var grid = Grid(main);
+                ClickHeader(grid, 1);
+                PressKeys(main, grid, Keys.Control | Keys.X);
+                ClickHeader(grid, 1);
+                PressKeys(main, grid, Keys.Control | Keys.V);
+                grid.CurrentCell = grid[0, 7];
+                Call(main, "dataGridPattern_CellBeginEdit", grid, new DataGridViewCellCancelEventArgs(0, 7));
+                Assert.Equal(new[] { Properties.Resources.MsgTitle_03 }, Answering(main, () => grid[0, 7].Value = "3601"));
+
+                // the stop pattern copied by its header, inserted at No.1
+                var stop = (DataGridView)Field(main, "dataGridStopPattern");
+                stop[0, 1].Tag = 5;
+                ClickHeader(stop, 0);
+                PressKeys(main, stop, Keys.Control | Keys.C);
+                ClickHeader(grid, 0);
+                Call(main, "insertCopyPtnToolStripMenuItem_Click", main, System.EventArgs.Empty);
+                Assert.Equal(5, grid[0, 1].Tag);
+            }
+        }
     }
 }
