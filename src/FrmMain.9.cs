@@ -54,6 +54,9 @@ namespace LADataEditor
             {
                 MessageBox.Show(Properties.Resources.MsgErr_07
                     , toolStripMenuItemSave.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                setEditEnabled(true);
+                setControlEnabled(isLAFirmConnecting);
+                return;
             }
 
             DialogResult selectResult = MessageBox.Show(Properties.Resources.MsgConf_14
@@ -118,6 +121,7 @@ namespace LADataEditor
             {
                 this.usbWriter.ProgressNotifyEvent -= new EventHandler<FlashWriterUSB.ProgressNotifyEventArgs>(FlashWriterUSB_ProgressNotifyEvent);
                 this.usbWriter.SendCompleteEvent -= new EventHandler<FlashWriterUSB.CompleteEventArgs>(FlashWriterUSB_SendCompletedEvent);
+                FlashWriterUSB_SendCompletedEvent(this.usbWriter, new FlashWriterUSB.CompleteEventArgs(result));
             }
         }
 
@@ -161,6 +165,7 @@ namespace LADataEditor
             {
                 this.usbWriter.ProgressNotifyEvent -= new EventHandler<FlashWriterUSB.ProgressNotifyEventArgs>(FlashWriterUSB_ProgressNotifyEvent);
                 this.usbWriter.ReceiveCompleteEvent -= new EventHandler<FlashWriterUSB.CompleteEventArgs>(FlashWriterUSB_ReceiveCompletedEvent);
+                FlashWriterUSB_ReceiveCompletedEvent(this.usbWriter, new FlashWriterUSB.CompleteEventArgs(result));
             }
         }
 
