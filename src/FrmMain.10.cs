@@ -256,6 +256,7 @@ namespace LADataEditor
                     {
                         // カラーパレット以外の存在する色がある
                         isReductColor = false;
+                        break;
                     }
                     else
                     {

@@ -923,8 +923,10 @@ namespace LADataEditor
         // パターン・コピー実行
         private void copyPtnToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            DataGridView selectedGrid = (selectedGridType == SelectedGridType.Stop) ? dataGridStopPattern : dataGridPattern;
+
             // セルコピーの場合
-            if (dataGridPattern.SelectionMode == DataGridViewSelectionMode.CellSelect)
+            if (selectedGrid.SelectionMode == DataGridViewSelectionMode.CellSelect)
             {
                 if (selectedGridType == SelectedGridType.Pattern)
                 {
@@ -935,7 +937,7 @@ namespace LADataEditor
                     copyGridCel(dataGridStopPattern);
                 }
             }
-            else if (DataGridViewSelectionMode.FullColumnSelect == dataGridPattern.SelectionMode)
+            else if (DataGridViewSelectionMode.FullColumnSelect == selectedGrid.SelectionMode)
             {
                 if (selectedGridType == SelectedGridType.Pattern)
                 {

@@ -1217,6 +1217,8 @@ namespace LADataEditor
                 Pen pen = new Pen(Color.Black, 3);
                 graphics.DrawRectangle(pen, e.CellBounds.X + 1, e.CellBounds.Y + 1,
                                        e.CellBounds.Width - 3, e.CellBounds.Height - 3);
+                parentBrush.Dispose();
+                pen.Dispose();
                 DataGridViewPaintParts paintParts = e.PaintParts & ~DataGridViewPaintParts.Background;
                 e.Paint(e.ClipBounds, paintParts);
             }
@@ -1241,6 +1243,8 @@ namespace LADataEditor
                 Pen pen = new Pen(Color.Black, 3);
                 graphics.DrawRectangle(pen, e.CellBounds.X + 1, e.CellBounds.Y + 1,
                                        e.CellBounds.Width - 3, e.CellBounds.Height - 3);
+                parentBrush.Dispose();
+                pen.Dispose();
                 DataGridViewPaintParts paintParts = e.PaintParts & ~DataGridViewPaintParts.Background;
                 e.Paint(e.ClipBounds, paintParts);
             }

@@ -542,6 +542,7 @@ namespace LADataEditor
         {
             DataGridView grid = (DataGridView)sender;
             this.setSelectionMode(grid, e);
+            this.selectedGridType = SelectedGridType.Pattern;
             bool isColumnSelect = false;
             if (grid.SelectionMode == DataGridViewSelectionMode.CellSelect)
             {
@@ -613,7 +614,6 @@ namespace LADataEditor
             {
                 this.editingGridType = SelectedGridType.Pattern;
             }
-            this.selectedGridType = SelectedGridType.Pattern;
         }
 
         private void dataGridPattern_Paint(object sender, PaintEventArgs e)
@@ -706,6 +706,7 @@ namespace LADataEditor
             e.Graphics.DrawLine(pen, left + offsetB, bottom, right, bottom);
             e.Graphics.DrawLine(pen, left, top + offsetB, left, bottom);
             e.Graphics.DrawLine(pen, right, top + offsetA, right, bottom);
+            pen.Dispose();
             return e;
         }
 
@@ -726,7 +727,7 @@ namespace LADataEditor
         {
             if (obj is Form)
             {
-                Form form = this;
+                Form form = obj as Form;
                 ComponentResourceManager manager = new ComponentResourceManager(form.GetType());
                 manager.ApplyResources(form, "$this");
                 foreach (Form form2 in form.OwnedForms)

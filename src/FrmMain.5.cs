@@ -90,6 +90,7 @@ namespace LADataEditor
                     if (emptyData.DataItem.Buzzer_val > ConstantList.BuzzerList[ConstantList.BuzzerList.Count - 1].Key)
                     {
                         emptyData.DataItem.Buzzer_val = ConstantList.BuzzerList[0].Key;
+                        emptyData.DataItem.Buzzer_label = ConstantList.BuzzerList[emptyData.DataItem.Buzzer_val].Label;
                     }
                 }
                 else
@@ -185,6 +186,7 @@ namespace LADataEditor
                     if (emptyData.Buzzer_val > ConstantList.BuzzerList[ConstantList.BuzzerList.Count - 1].Key)
                     {
                         emptyData.Buzzer_val = ConstantList.BuzzerList[0].Key;
+                        emptyData.Buzzer_label = ConstantList.BuzzerList[emptyData.Buzzer_val].Label;
                     }
                 }
                 else
@@ -250,6 +252,7 @@ namespace LADataEditor
                     if (emptyData.Buzzer_val > ConstantList.BuzzerList[ConstantList.BuzzerList.Count - 1].Key)
                     {
                         emptyData.Buzzer_val = ConstantList.BuzzerList[0].Key;
+                        emptyData.Buzzer_label = ConstantList.BuzzerList[emptyData.Buzzer_val].Label;
                     }
                 }
                 else
