@@ -37,7 +37,8 @@ namespace LADataEditor.Tests
                 // as while a device job runs: the form refuses to close, so no restart follows
                 typeof(FrmMain).GetField("isProcessing", Private).SetValue(main, true);
 
-                ClickLanguage(main, "ko-KR");
+                // the Korean entry of the Language menu
+                ClickLanguage(main, (string)((ToolStripMenuItem)MainFormDriver.Field(main, "koreanToolStripMenuItem")).Tag);
                 Assert.Equal("ko-KR", new XmlControl().Load().LanguageSetting.Language);
 
                 ClickLanguage(main, "xx-XX");
