@@ -12,6 +12,8 @@ namespace LADataEditor.Device
 		public class FlashWriterUSB
 	{
 		private const int VECTOR_CLEAR_NUM = 32;
+		// polls of about 10 ms for the boot loader to appear after the switch: about 10 s
+		private const int BSL_WAIT_NUM = 1000;
 		
 		public class ProgressNotifyEventArgs : EventArgs
 		{
@@ -1123,9 +1125,14 @@ namespace LADataEditor.Device
 				}
 				this.raiseProgressNotifyEvent(16, 1);
 				
+				int waitCount = 0;
 				do 
 				{
 					System.Threading.Thread.Sleep(10);
+					if(BSL_WAIT_NUM < ++waitCount) 
+					{
+						return new Result(Result.Code.Timeout);
+					}
 				} while(0u >= BSL430Lib.BSL_NumOfUSBDevices(this.bslVendorID, this.bslDeviceID));
 				this.raiseProgressNotifyEvent(16, 2);
 				
@@ -1250,9 +1257,14 @@ namespace LADataEditor.Device
 				}
 				this.raiseProgressNotifyEvent(12, 1);
 
+				int waitCount = 0;
 				do 
 				{
 					System.Threading.Thread.Sleep(10);
+					if(BSL_WAIT_NUM < ++waitCount) 
+					{
+						return new Result(Result.Code.Timeout);
+					}
 				} while(0u >= BSL430Lib.BSL_NumOfUSBDevices(this.bslVendorID, this.bslDeviceID));
 				this.raiseProgressNotifyEvent(12, 2);
 

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using LADataEditor.Device;
 using LADataEditor.Files;
+using LADataEditor.Util;
 using Xunit;
 
 namespace LADataEditor.Tests
@@ -50,6 +51,20 @@ namespace LADataEditor.Tests
                 Assert.True(usbHid.Open(firmwareVendorID, firmwareDeviceID));
                 return new LAFirmwareAccessor(usbHid).ReadBSLPassword(out bslPassword);
             }
+
+            // restarts the device's firmware from its boot loader, as a job's last steps do
+            public void RestartFirmware() => new Restarter(usbHid) { BSLVendorID = bslVendorID, BSLDeviceID = bslDeviceID, BSLPassword = bslPassword }.Restart();
+        }
+
+        private class Restarter : FlashWriterUSB.BSLAccessor
+        {
+            public Restarter(UsbHid usbHid) : base(usbHid) { }
+
+            public void Restart()
+            {
+                Assert.True(initializeBSL().IsSuccess && unlockBSLPassword(bslPassword).IsSuccess && restartFirmware().IsSuccess);
+                BSL430Lib.BSL_close_BSL();
+            }
         }
 
         [DllImport("BSL430.dll", CallingConvention = CallingConvention.Cdecl)]
@@ -84,6 +99,27 @@ namespace LADataEditor.Tests
             Assert.True(received.IsSuccess, received.ErrorCode + " " + received.Exception);
             Assert.Equal(Enumerable.Range(0, 13), steps);
             Assert.Equal(dat, File.ReadAllBytes(P("tmp.txt")));
+        }
+
+        // The cable is pulled just after the switch to the boot loader: each job ends with Timeout.
+        [Fact]
+        public void JobsEndWithTimeoutWhenTheBootLoaderNeverAppears()
+        {
+            writer.ProgressNotifyEvent += (s, e) => { if (e.CurrentStep == 1) Environment.SetEnvironmentVariable("LA6_UNPLUGGED", "1"); };
+            var jobs = new Func<Result>[] { () => writer.SendSettingFile(P("tmp_ti.txt"), dir), () => writer.SaveSettingDataFile(P("tmp.txt"), dir) };
+            foreach (var job in jobs)
+            {
+                try
+                {
+                    Assert.Equal(Result.Code.Timeout, RunJob(job).ErrorCode);
+                    Assert.Equal(new[] { 0, 1 }, steps);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("LA6_UNPLUGGED", null);
+                    writer.RestartFirmware();
+                }
+            }
         }
 
         [Fact]
