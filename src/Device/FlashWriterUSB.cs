@@ -1314,6 +1314,10 @@ namespace LADataEditor.Device
 				this.raiseProgressNotifyEvent(12, 9);
 				
 				result = TransferDataFile.ConvertTextFileToDataFile(readDataFilePath, filePath);
+				if(result.IsFailure) 
+				{
+					return result;
+				}
 				this.raiseProgressNotifyEvent(12, 10);
 				
 				result = this.initializeBSL();

@@ -101,6 +101,18 @@ namespace LADataEditor.Tests
             Assert.Equal(dat, File.ReadAllBytes(P("tmp.txt")));
         }
 
+        // The data read from the device cannot be written to the file asked for: the job fails, and
+        // the device is back in its firmware.
+        [Fact]
+        public void ReceiveFailsWhenTheDataReadCannotBeWrittenToTheFile()
+        {
+            Result received = RunJob(() => writer.SaveSettingDataFile(P("missing/tmp.txt"), dir));
+            Assert.Equal(Result.Code.Exception, received.ErrorCode);
+            Assert.DoesNotContain(10, steps);
+            writer.UpdateConnectionStatus();
+            Assert.Equal(ConnectionStatus.Firmware, writer.ConnectionStatus);
+        }
+
         // The cable is pulled just after the switch to the boot loader: each job ends with Timeout.
         [Fact]
         public void JobsEndWithTimeoutWhenTheBootLoaderNeverAppears()
