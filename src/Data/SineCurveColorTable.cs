@@ -155,7 +155,7 @@ namespace LADataEditor.Data
             ColorInfoTable workColorInfoTable = new ColorInfoTable();
 
             int pCount = 0;
-            using (FileStream fs = new FileStream(filePath, FileMode.Open))
+            using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 // The reader inside loadInformationBlock closes this stream, so the colour entries
                 // are read a second time by path below.

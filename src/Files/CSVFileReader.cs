@@ -54,7 +54,7 @@ namespace LADataEditor.Files
 
             Result result = Result.OK;
 
-            using (FileStream stream = new FileStream(filePath, FileMode.Open))
+            using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 // The stream overload closes the stream through its StreamReader, so the Close
                 // call after it acts on an already closed stream.

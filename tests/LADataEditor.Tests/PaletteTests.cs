@@ -38,6 +38,30 @@ namespace LADataEditor.Tests
             Assert.True(sine.Count > 1);
         }
 
+        // as in a folder that the user may not write to (root may write to them all the same, so only
+        // a run as another user shows the fault)
+        [Fact]
+        public void InitializeReadsReadOnlyPaletteFiles()
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.COLOR_INFO_FOLDER);
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                foreach (string file in Directory.GetFiles(shipped))
+                {
+                    string copy = Path.Combine(folder, Path.GetFileName(file));
+                    File.Copy(file, copy);
+                    File.SetAttributes(copy, FileAttributes.ReadOnly);
+                }
+                Assert.True(new ColorPaletteManager().Initialize(folder, new[] { 3, 5 }).IsSuccess);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void InitializeOnAMissingFolderGivesFileNotFoundWithThePath()
         {
