@@ -144,15 +144,15 @@ namespace LADataEditor
 
       int index = 0;
 
-      // Non-blank entries take labels in enumeration order, tagged with their key; null entries
-      // are skipped without using a label.
+      // Non-blank entries take labels in enumeration order, tagged with their key, until the
+      // visible labels run out; null entries are skipped without using a label.
       foreach (KeyValuePair<int, ColorInfo> pair in palette)
       {
         if (pair.Key != ColorInfo.BlankColorID)
         {
           ColorInfo info = pair.Value;
 
-          if (info != null)
+          if (info != null && index < cnt)
           {
             colorLabelList[index].Tag = pair.Key;
             

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using LADataEditor;
 using LADataEditor.Data;
 using Xunit;
@@ -59,6 +63,22 @@ namespace LADataEditor.Tests
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+
+        // more colours than the dialog's 22 labels: the first ones, and the blank colour on the last label
+        [Fact]
+        public void PaletteDialogShowsAsManyColoursAsItHasLabels()
+        {
+            var palette = new ColorInfoTable();
+            for (int id = 1; id <= 23; id++)
+                palette.Add(id, new ColorInfo("C" + id, Color.Red, Color.Red));
+            palette.Add(ColorInfo.BlankColorID, new ColorInfo(string.Empty, ColorInfo.BlankColor, ColorInfo.BlankColor));
+            using (var dialog = new FrmColorPalette(ColorPaletteManager.PaletteType.Base, palette))
+            {
+                dialog.Show();
+                var labels = (List<Label>)MainFormDriver.Field(dialog, "colorLabelList");
+                Assert.Equal(Enumerable.Range(1, 21).Cast<object>().Concat(new object[] { 0 }), labels.Select(l => l.Tag));
             }
         }
 
