@@ -248,6 +248,7 @@ namespace LADataEditor
             catch
             {
                 byteData = null;
+                ret = new Result(Result.Code.ReadError);
             }
 
             if(byteData != null)

@@ -88,7 +88,7 @@ namespace LADataEditor.Tests
         }
 
         [Fact]
-        public void DtsImportRefusesWrongCrcVersionOrType()
+        public void DtsImportRefusesWrongCrcVersionTypeOrAFileItCannotRead()
         {
             byte[] export = Data(3, Group(3, 2)).CreateExportData(0);
             var target = Data(3);
@@ -102,6 +102,7 @@ namespace LADataEditor.Tests
             Assert.Equal(Result.Code.ReadError, target.Mode2Data.GetFromByteData(badVersion, out item).ErrorCode);
             Assert.Equal(Result.Code.TypeDifference, Data(2).Mode2Data.GetFromByteData(export, out item).ErrorCode);
             Assert.Null(item);
+            Assert.Equal(Result.Code.ReadError, target.Load(Path.Combine(Path.GetTempPath(), "no-such.dts"), out byte[] bytes, out item).ErrorCode);
         }
     }
 }
