@@ -23,7 +23,6 @@ namespace LADataEditor.Files
         {
             if (this.items != null)
             {
-                this.items.Clear();
                 this.items = null;
             }
         }

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using LADataEditor;
 using LADataEditor.Data;
+using LADataEditor.Files;
 using Xunit;
 
 namespace LADataEditor.Tests
@@ -80,6 +82,25 @@ namespace LADataEditor.Tests
                 var labels = (List<Label>)MainFormDriver.Field(dialog, "colorLabelList");
                 Assert.Equal(Enumerable.Range(1, 21).Cast<object>().Concat(new object[] { 0 }), labels.Select(l => l.Tag));
             }
+        }
+
+        // the rows that a caller keeps stay when the reader that read them is collected
+        [Fact]
+        public void CsvRowsStayAfterTheirReaderIsCollected()
+        {
+            Dictionary<string, CSVFileReader.CsvItem> rows = ReadIndexRows();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(10, rows.Count);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static Dictionary<string, CSVFileReader.CsvItem> ReadIndexRows()
+        {
+            var reader = new CSVFileReader();
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.COLOR_INFO_FOLDER);
+            Assert.True(reader.Load(Path.Combine(folder, Constants.COLOR_TABLE_FILENAME), "Index").IsSuccess);
+            return reader.Items;
         }
 
         [Fact]
