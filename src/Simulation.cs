@@ -315,7 +315,7 @@ namespace LADataEditor
 					this.blinkingCycleStopTime = this.blinkingCycleStopWath.ElapsedMilliseconds;
 					if (mode2Data.Type == 2) this.lightingCycleStopTime = this.lightingCycleStopWath.ElapsedMilliseconds;
 				}
-				else if(this.isPause)
+				else if(this.isPause && cycleDataIndex >= 0)	// -1: trigger mode before its first trigger, nothing shown to restore
 				{
 					//一時停止中
 					//点滅表示
