@@ -222,7 +222,8 @@ namespace LADataEditor
 		private void commandStart()
 		{
 			// mode2Type1はStart石だから来ないコードかも。念のため。
-			if(mode2Data.Type == 3)
+			// A skip goes on to show the next pattern, as for the other types.
+			if(mode2Data.Type == 3 && simCommand != SimulationCommand.SKIP)
 			{
 				// トリガ動作の場合、cycleDataIndexを-1にして初めてのトリガ入力では0　になるようにする
 				cycleDataIndex = -1;
