@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using LADataEditor.Data;
 
@@ -133,9 +134,9 @@ namespace LADataEditor
 
     protected void updatePalette()
     {
-      // cnt is how many labels stay visible, capped at the label count: a 10-entry table keeps
-      // labels 0 to 9 and hides 10 to 21.
-      int cnt = palette.Count;
+      // cnt is how many labels stay visible: the entries that are not null, capped at the label
+      // count. A 10-entry table keeps labels 0 to 9 and hides 10 to 21.
+      int cnt = palette.Values.Count(info => info != null);
 
       if ((cnt) > colorLabelList.Count)
       {
