@@ -329,7 +329,7 @@ namespace LADataEditor.Data
                             // display component is 0 to 0xFF; anything else leaves the
                             // InvalidFormat result. Example: PATTERN 64, or GUI_R 100 (which is
                             // 256), is rejected.
-                            if (0 == patternCount || 63 < patternCount)
+                            if (1 > patternCount || 63 < patternCount)
                             {
                                 isInvalidData = false;
                             }
