@@ -17,9 +17,9 @@ namespace LADataEditor.Data
             if ( 5 < this.stepCount) this.stepCount = 5;
 
             colorNoTable = new Dictionary<int, int>();
-            // Keys run from the given count down to 1, each starting at 0; a count of zero or less
-            // leaves the table empty.
-            for (int ii = stepCount; 0 < ii; ii--)
+            // Keys run from the count, capped at five, down to 1, each starting at 0; a count of zero
+            // or less leaves the table empty.
+            for (int ii = this.stepCount; 0 < ii; ii--)
             {
                 colorNoTable.Add( ii, 0 );
             }
