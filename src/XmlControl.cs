@@ -41,8 +41,14 @@ namespace LADataEditor
 				FileStream fs = new FileStream(appSettings.XMLFullPath, FileMode.Open);
 				XmlSerializer serializer = new XmlSerializer(typeof(AppSettings));
 
-				appSettings = (AppSettings)serializer.Deserialize(fs);
-				fs.Close();
+				try
+				{
+					appSettings = (AppSettings)serializer.Deserialize(fs);
+				}
+				finally
+				{
+					fs.Close();
+				}
 			}
 
 			Console.WriteLine(appSettings.ToString());
