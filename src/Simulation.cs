@@ -549,7 +549,7 @@ namespace LADataEditor
 				{
 					this.isReStratBlinkingStatus = true;
 				}
-				else if((peecount & 2) != 0) {
+				else if((peecount & 1) != 0) {
 					this.isReStratBlinkingStatus = false;
 				}
 			}
