@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using LADataEditor.Data;
 
@@ -133,9 +134,9 @@ namespace LADataEditor
 
     protected void updatePalette()
     {
-      // cnt is how many labels stay visible, capped at the label count: a 10-entry table keeps
-      // labels 0 to 9 and hides 10 to 21.
-      int cnt = palette.Count;
+      // cnt is how many labels stay visible: the entries that are not null, capped at the label
+      // count. A 10-entry table keeps labels 0 to 9 and hides 10 to 21.
+      int cnt = palette.Values.Count(info => info != null);
 
       if ((cnt) > colorLabelList.Count)
       {
@@ -144,15 +145,15 @@ namespace LADataEditor
 
       int index = 0;
 
-      // Non-blank entries take labels in enumeration order, tagged with their key; null entries
-      // are skipped without using a label.
+      // Non-blank entries take labels in enumeration order, tagged with their key, until the
+      // visible labels run out; null entries are skipped without using a label.
       foreach (KeyValuePair<int, ColorInfo> pair in palette)
       {
         if (pair.Key != ColorInfo.BlankColorID)
         {
           ColorInfo info = pair.Value;
 
-          if (info != null)
+          if (info != null && index < cnt)
           {
             colorLabelList[index].Tag = pair.Key;
             

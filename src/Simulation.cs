@@ -222,7 +222,8 @@ namespace LADataEditor
 		private void commandStart()
 		{
 			// mode2Type1はStart石だから来ないコードかも。念のため。
-			if(mode2Data.Type == 3)
+			// A skip goes on to show the next pattern, as for the other types.
+			if(mode2Data.Type == 3 && simCommand != SimulationCommand.SKIP)
 			{
 				// トリガ動作の場合、cycleDataIndexを-1にして初めてのトリガ入力では0　になるようにする
 				cycleDataIndex = -1;
@@ -315,7 +316,7 @@ namespace LADataEditor
 					this.blinkingCycleStopTime = this.blinkingCycleStopWath.ElapsedMilliseconds;
 					if (mode2Data.Type == 2) this.lightingCycleStopTime = this.lightingCycleStopWath.ElapsedMilliseconds;
 				}
-				else if(this.isPause)
+				else if(this.isPause && cycleDataIndex >= 0)	// -1: trigger mode before its first trigger, nothing shown to restore
 				{
 					//一時停止中
 					//点滅表示
@@ -548,7 +549,7 @@ namespace LADataEditor
 				{
 					this.isReStratBlinkingStatus = true;
 				}
-				else if((peecount & 2) != 0) {
+				else if((peecount & 1) != 0) {
 					this.isReStratBlinkingStatus = false;
 				}
 			}

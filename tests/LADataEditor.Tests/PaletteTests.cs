@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using LADataEditor;
 using LADataEditor.Data;
+using LADataEditor.Files;
 using Xunit;
 
 namespace LADataEditor.Tests
@@ -36,6 +42,65 @@ namespace LADataEditor.Tests
             SineCurveColorTable sine = manager.GetSlowSineCurvePalette(1);
             Assert.Equal(slow[1].DisplayColor, sine.IndexColor.DisplayColor);
             Assert.True(sine.Count > 1);
+        }
+
+        // as in a folder that the user may not write to (root may write to them all the same, so only
+        // a run as another user shows the fault)
+        [Fact]
+        public void InitializeReadsReadOnlyPaletteFiles()
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.COLOR_INFO_FOLDER);
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                foreach (string file in Directory.GetFiles(shipped))
+                {
+                    string copy = Path.Combine(folder, Path.GetFileName(file));
+                    File.Copy(file, copy);
+                    File.SetAttributes(copy, FileAttributes.ReadOnly);
+                }
+                Assert.True(new ColorPaletteManager().Initialize(folder, new[] { 3, 5 }).IsSuccess);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        // more colours than the dialog's 22 labels: the first ones, and the blank colour on the last label
+        [Fact]
+        public void PaletteDialogShowsAsManyColoursAsItHasLabels()
+        {
+            var palette = new ColorInfoTable();
+            for (int id = 1; id <= 23; id++)
+                palette.Add(id, new ColorInfo("C" + id, Color.Red, Color.Red));
+            palette.Add(ColorInfo.BlankColorID, new ColorInfo(string.Empty, ColorInfo.BlankColor, ColorInfo.BlankColor));
+            using (var dialog = new FrmColorPalette(ColorPaletteManager.PaletteType.Base, palette))
+            {
+                dialog.Show();
+                var labels = (List<Label>)MainFormDriver.Field(dialog, "colorLabelList");
+                Assert.Equal(Enumerable.Range(1, 21).Cast<object>().Concat(new object[] { 0 }), labels.Select(l => l.Tag));
+            }
+        }
+
+        // the rows that a caller keeps stay when the reader that read them is collected
+        [Fact]
+        public void CsvRowsStayAfterTheirReaderIsCollected()
+        {
+            Dictionary<string, CSVFileReader.CsvItem> rows = ReadIndexRows();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(10, rows.Count);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static Dictionary<string, CSVFileReader.CsvItem> ReadIndexRows()
+        {
+            var reader = new CSVFileReader();
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.COLOR_INFO_FOLDER);
+            Assert.True(reader.Load(Path.Combine(folder, Constants.COLOR_TABLE_FILENAME), "Index").IsSuccess);
+            return reader.Items;
         }
 
         [Fact]
