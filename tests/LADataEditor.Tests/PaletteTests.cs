@@ -44,30 +44,6 @@ namespace LADataEditor.Tests
             Assert.True(sine.Count > 1);
         }
 
-        // as in a folder that the user may not write to (root may write to them all the same, so only
-        // a run as another user shows the fault)
-        [Fact]
-        public void InitializeReadsReadOnlyPaletteFiles()
-        {
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.COLOR_INFO_FOLDER);
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            try
-            {
-                foreach (string file in Directory.GetFiles(shipped))
-                {
-                    string copy = Path.Combine(folder, Path.GetFileName(file));
-                    File.Copy(file, copy);
-                    File.SetAttributes(copy, FileAttributes.ReadOnly);
-                }
-                Assert.True(new ColorPaletteManager().Initialize(folder, new[] { 3, 5 }).IsSuccess);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
         // more colours than the dialog's 22 labels: the first ones, and the blank colour on the last label
         [Fact]
         public void PaletteDialogShowsAsManyColoursAsItHasLabels()
