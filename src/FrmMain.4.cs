@@ -723,56 +723,56 @@ namespace LADataEditor
             }
         }
 
-        private void initializeResource(object obj, ComponentResourceManager resources)
+        private void initializeResource(object target, ComponentResourceManager resources)
         {
-            if (obj is Form)
+            if (target is Form)
             {
-                Form form = obj as Form;
+                Form form = target as Form;
                 ComponentResourceManager manager = new ComponentResourceManager(form.GetType());
                 manager.ApplyResources(form, "$this");
-                foreach (Form form2 in form.OwnedForms)
+                foreach (Form ownedForm in form.OwnedForms)
                 {
-                    this.initializeResource(form2, manager);
+                    this.initializeResource(ownedForm, manager);
                 }
-                foreach (Form form3 in form.MdiChildren)
+                foreach (Form mdiChild in form.MdiChildren)
                 {
-                    this.initializeResource(form3, manager);
+                    this.initializeResource(mdiChild, manager);
                 }
                 foreach (Control control in form.Controls)
                 {
                     this.initializeResource(control, manager);
                 }
             }
-            else if (obj is ToolStripItem)
+            else if (target is ToolStripItem)
             {
-                ToolStripItem item = obj as ToolStripItem;
+                ToolStripItem item = target as ToolStripItem;
                 resources.ApplyResources(item, item.Name);
                 if (item is ToolStripDropDownItem)
                 {
-                    foreach (ToolStripItem item2 in (item as ToolStripDropDownItem).DropDownItems)
+                    foreach (ToolStripItem dropDownItem in (item as ToolStripDropDownItem).DropDownItems)
                     {
-                        this.initializeResource(item2, resources);
+                        this.initializeResource(dropDownItem, resources);
                     }
                 }
             }
-            else if (obj is Control)
+            else if (target is Control)
             {
-                Control control2 = obj as Control;
-                resources.ApplyResources(control2, control2.Name);
-                foreach (Control control3 in control2.Controls)
+                Control control = target as Control;
+                resources.ApplyResources(control, control.Name);
+                foreach (Control childControl in control.Controls)
                 {
-                    this.initializeResource(control3, resources);
+                    this.initializeResource(childControl, resources);
                 }
-                if (control2 is ToolStrip)
+                if (control is ToolStrip)
                 {
-                    foreach (ToolStripItem item3 in (control2 as ToolStrip).Items)
+                    foreach (ToolStripItem stripItem in (control as ToolStrip).Items)
                     {
-                        this.initializeResource(item3, resources);
+                        this.initializeResource(stripItem, resources);
                     }
                 }
-                else if (control2 is ComboBox)
+                else if (control is ComboBox)
                 {
-                    ComboBox box = control2 as ComboBox;
+                    ComboBox box = control as ComboBox;
                     int selectedIndex = box.SelectedIndex;
                     for (int i = 0; i < box.Items.Count; i++)
                     {
