@@ -550,7 +550,7 @@ namespace LADataEditor
             DialogResult ret = DialogResult.Cancel;
 
             // 標準モードにImport出来ないように 2019.05.22
-            if(this.settingData.Mode2Data.Mode2Type == 1)
+            if(this.settingData.Mode2Data.Mode2Type == Mode2Info.Type1)
             {
                 MessageBox.Show(Resources.MsgErr_18, Resources.MsgTitle_03, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -683,7 +683,7 @@ namespace LADataEditor
             this.releaseCopyStatus();
 
             // 標準モードにExport出来ないように 2019.05.22
-            if (this.settingData.Mode2Data.Mode2Type == 1)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type1)
             {
                 MessageBox.Show(Resources.MsgErr_18, Resources.MsgTitle_03, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

@@ -248,11 +248,11 @@ namespace LADataEditor
             #region -- プレビュー表示ラベル表示切り替え --
 
             // 色点灯 ←→ 色点灯&色サイン
-            if (this.settingData.Mode2Data.Mode2Type == 2 && this.comboSmartMode.SelectedIndex + 1 == 3)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type2 && this.comboSmartMode.SelectedIndex + 1 == Mode2Info.Type3)
             {
                 isModeChangeSineCurve = true;
             }
-            else if (this.settingData.Mode2Data.Mode2Type == 3 && this.comboSmartMode.SelectedIndex + 1 == 2)
+            else if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type3 && this.comboSmartMode.SelectedIndex + 1 == Mode2Info.Type2)
             {
                 isModeChangeSineCurve = true;
             }
@@ -276,14 +276,14 @@ namespace LADataEditor
                     // 点灯ステータス、色はそのままとする
                     for (int idx2 = 0; idx2 < 63; idx2++)
                     {
-                        if (backupMode2Data.Mode2Type == 2)
+                        if (backupMode2Data.Mode2Type == Mode2Info.Type2)
                         {
                             ((Mode2ItemType2)backupMode2Data.DataList[idx1]).DataList[idx2].DataUse
                                 = ((Mode2ItemType2)this.settingData.Mode2Data.DataList[idx1]).DataList[idx2].DataUse;
                             ((Mode2ItemType2)backupMode2Data.DataList[idx1]).SineCurveCycle
                                 = ((Mode2ItemType2)this.settingData.Mode2Data.DataList[idx1]).SineCurveCycle;
                         }
-                        else if (backupMode2Data.Mode2Type == 3)
+                        else if (backupMode2Data.Mode2Type == Mode2Info.Type3)
                         {
                             ((Mode2ItemType3)backupMode2Data.DataList[idx1]).DataList[idx2].DataUse
                                 = ((Mode2ItemType3)this.settingData.Mode2Data.DataList[idx1]).DataList[idx2].DataUse;
@@ -573,7 +573,7 @@ namespace LADataEditor
 
             switch (this.settingData.Mode2Data.Mode2Type)
             {
-                case 1:
+                case Mode2Info.Type1:
                     // -- Type 1 --
                     Mode2ItemType1 mode2DataType1 = new Mode2ItemType1();
                     mode2DataType1.DataUse = true;
@@ -587,7 +587,7 @@ namespace LADataEditor
                     this.settingData.Mode2Data.DataList[this.smartModeDataIndex] = mode2DataType1;
                     break;
 
-                case 2:
+                case Mode2Info.Type2:
                     // -- Type 2 --
                     Mode2ItemType2 mode2DataType2 = new Mode2ItemType2();
                     mode2DataType2.DataUse = true;
@@ -646,7 +646,7 @@ namespace LADataEditor
                     this.settingData.Mode2Data.DataList[this.smartModeDataIndex] = mode2DataType2;
                     break;
 
-                case 3:
+                case Mode2Info.Type3:
                     // -- Type 3 --
                     Mode2ItemType3 mode2DataType3 = new Mode2ItemType3();
                     mode2DataType3.DataUse = true;
@@ -923,7 +923,7 @@ namespace LADataEditor
                 || this.dataGridPattern.CurrentCell.RowIndex == 5)
             {
                 //色点灯&色サインで、点灯を設定した場合、サインカーブの周期数をNoneに変更
-                if (2 == this.settingData.Mode2Data.Mode2Type)
+                if (Mode2Info.Type2 == this.settingData.Mode2Data.Mode2Type)
                 {
                     Mode2ItemType2 mode2Item = (Mode2ItemType2)this.settingData.Mode2Data.DataList[this.smartModeDataIndex];
 

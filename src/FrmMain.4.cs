@@ -132,11 +132,11 @@ namespace LADataEditor
                 return;
             }
             int columnIndex = 0;
-            if (this.settingData.Mode2Data.Mode2Type <= 1)
+            if (this.settingData.Mode2Data.Mode2Type <= Mode2Info.Type1)
             {
                 columnIndex = 0;
             }
-            else if (this.settingData.Mode2Data.Mode2Type > 1)
+            else if (this.settingData.Mode2Data.Mode2Type > Mode2Info.Type1)
             {
                 columnIndex = this.smartModeCycleDataIndex;
             }
@@ -210,12 +210,12 @@ namespace LADataEditor
             this.initializeSimulationArea();
             Thread.Sleep(1000);
             this.simulation = new Simulation(this.settingData.Mode2Data.DataList[this.smartModeDataIndex], new Action<Simulation.SimulationData>(this.callBackFunc));
-            if (this.settingData.Mode2Data.Mode2Type == 2)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type2)
             {
                 this.simulation.SetSimulationInterval = this.comboInterval.SelectedIndex;
             }
             this.simulation.SimCommand = Simulation.SimulationCommand.START;
-            if (this.settingData.Mode2Data.Mode2Type == 3)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
             {
                 this.setPreviewDataPulseTriggerTypeStart();
             }
@@ -252,7 +252,7 @@ namespace LADataEditor
             if (this.simulation.IsRunSiulation)
             {
                 this.simulation.SimCommand = Simulation.SimulationCommand.CLEAR_INPUT;
-                if (this.settingData.Mode2Data.Mode2Type == 3)
+                if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
                 {
                     this.setPreviewDataPulseTriggerTypeStart();
                 }
@@ -263,12 +263,12 @@ namespace LADataEditor
         {
             if (this.simulation.IsRunSiulation)
             {
-                if (this.settingData.Mode2Data.Mode2Type == 2)
+                if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type2)
                 {
                     this.simulation.SimCommand = Simulation.SimulationCommand.STOP_INPUT;
                     return;
                 }
-                if (this.settingData.Mode2Data.Mode2Type == 3)
+                if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
                 {
                     this.simulation.SimCommand = Simulation.SimulationCommand.TRIGGER_INPUT;
                 }
@@ -489,7 +489,7 @@ namespace LADataEditor
         private void autoTriggerTimer_Tick(object sender, EventArgs e)
         {
             bool isTrigger = false;
-            if (this.settingData.Mode2Data.Mode2Type == 3)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
             {
                 isTrigger = true;
             }
@@ -499,7 +499,7 @@ namespace LADataEditor
         private void btnPPClearInput_Click(object sender, EventArgs e)
         {
             this.sendPreviewRequestCommand(FlashWriterUSB.SendKind.Stop, false);
-            if (this.settingData.Mode2Data.Mode2Type == 3)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
             {
                 this.autoTriggerTimer.Stop();
                 this.autoTriggerTimer.Tick -= new EventHandler(this.autoTriggerTimer_Tick);
@@ -513,11 +513,11 @@ namespace LADataEditor
 
         private void btnPPOtherInput_Click(object sender, EventArgs e)
         {
-            if (this.settingData.Mode2Data.Mode2Type == 2)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type2)
             {
                 return;
             }
-            if (this.settingData.Mode2Data.Mode2Type == 3)
+            if (this.settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
             {
                 if (this.autoTriggerTimer.Enabled)
                 {
