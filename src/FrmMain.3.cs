@@ -1078,7 +1078,7 @@ namespace LADataEditor
             this.dataGridPattern.CurrentCell.Value = timeInt;
             this.dataGridPattern.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridPattern_CellValueChanged);
 
-            if (timeInt < 0 || timeInt > 3600)
+            if (timeInt < 0 || timeInt > Constants.MAX_HOLD_TIME)
             {
                 this.dataGridPattern.CurrentCell.Value = this.backupValue;
                 MessageBox.Show(LADataEditor.Properties.Resources.MsgErr_09,
@@ -1151,7 +1151,7 @@ namespace LADataEditor
             this.dataGridStopPattern.CurrentCell.Value = timeInt;
             this.dataGridStopPattern.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridStopPattern_CellValueChanged);
 
-            if (timeInt < 0 || timeInt > 3600)
+            if (timeInt < 0 || timeInt > Constants.MAX_HOLD_TIME)
             {
                 //設定されているタイマー値を有効内にセットする。
                 this.dataGridStopPattern.CurrentCell.Value = this.backupValue;
