@@ -386,9 +386,7 @@ namespace LADataEditor
       // disposing is true when the call comes through the public Dispose and false when it comes
       // from the finalizer, where other managed objects may already have been finalized and must
       // not be touched. components is also null whenever nothing has been placed in it, so the
-      // check avoids a NullReferenceException. Traced: form.Dispose() with a container calls
-      // Dispose(true), and the container is disposed. The finalizer path calls Dispose(false), and
-      // the block is skipped.
+      // check avoids a NullReferenceException.
       if (disposing && (components != null))
       {
         // Disposing the container disposes every component that was added to it. For any of the
