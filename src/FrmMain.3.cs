@@ -752,11 +752,11 @@ namespace LADataEditor
             updateSmartModeParameter();
 
             // スマートモードプラスの設定値ステータスチェック
-            bool recomReq = true;
-            int group = 0;
-            recomReq = checkDefaultStatusGroup(smartModeDataIndex, out group);
+            bool isDefaultGroup = true;
+            int changePtnIndex = 0;
+            isDefaultGroup = checkDefaultStatusGroup(smartModeDataIndex, out changePtnIndex);
 
-            if (!recomReq)
+            if (!isDefaultGroup)
             {
                 DialogResult dialogres = MessageBox.Show(Resources.MsgConf_20, Resources.MsgTitle_9,
                                                         MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
