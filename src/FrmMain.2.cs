@@ -273,7 +273,7 @@ namespace LADataEditor
                 {
                     this.tabControlModeSetting.SelectedIndexChanged -=
                         new System.EventHandler(this.tabControlModeSetting_SelectedIndexChanged);
-                    this.tabControlModeSetting.SelectedIndex = 2;
+                    this.tabControlModeSetting.SelectedIndex = (int)SelectTabIndex.SmartModeSetting;
                     this.tabControlModeSetting.SelectedIndexChanged +=
                         new System.EventHandler(this.tabControlModeSetting_SelectedIndexChanged);
                 }
@@ -340,7 +340,7 @@ namespace LADataEditor
                     setEditDataFormat();
 
                     this.initializeSetting();
-                    this.tabControlModeSetting.SelectedIndex = 0;
+                    this.tabControlModeSetting.SelectedIndex = (int)SelectTabIndex.ProductCommonSetting;
                     return;
                 }
                 else if (success == false)
@@ -441,7 +441,7 @@ namespace LADataEditor
                     MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     this.initializeSetting();
-                    this.tabControlModeSetting.SelectedIndex = 0;
+                    this.tabControlModeSetting.SelectedIndex = (int)SelectTabIndex.ProductCommonSetting;
                     return;
                 }
                 else if (success == false)
