@@ -25,26 +25,26 @@ namespace LADataEditor
             // コンボボックスの初期化
             comboStepCount.Items.Clear();
 
-            int I;
+            int i;
             int stepCount;
 
             // 製品種により表示が違うため、Briterix用の表示設定
             int productType = settingData.CommonData.ProductType;
             if (productType == 1) // Briterix:Label
             {
-                for (I = 0; I < productStepCounts.Count; I++)
+                for (i = 0; i < productStepCounts.Count; i++)
                 {
                     // LineStepCountコレクションに二重定義されているため、最初の定義を取得する
-                    stepCount = productStepCounts[I];
+                    stepCount = productStepCounts[i];
                     comboStepCount.Items.Add(ConstantList.StepCountList[stepCount - 1].Label);
                 }
             }
 
             // 製品のコンボボックスにモードを追加
             comboSmartMode.Items.Clear();
-            for (int K = 0; K < ConstantList.Mode2TypeList.Count; K++)
+            for (int k = 0; k < ConstantList.Mode2TypeList.Count; k++)
             {
-                comboSmartMode.Items.Add(ConstantList.Mode2TypeList[K].Label);
+                comboSmartMode.Items.Add(ConstantList.Mode2TypeList[k].Label);
             }
         }
 
@@ -79,12 +79,12 @@ namespace LADataEditor
             ObservableCollection<Mode2ItemBase> mode2Datalist = settingData.Mode2Data.DataList;
             if (mode2Datalist == null) return;
 
-            for (int I = 0; I < 31; I++)
+            for (int i = 0; i < 31; i++)
             {
                 Mode2ItemType1 emptyData = null;
-                if (I < mode2Datalist.Count)
+                if (i < mode2Datalist.Count)
                 {
-                    emptyData = (Mode2ItemType1)mode2Datalist[I];
+                    emptyData = (Mode2ItemType1)mode2Datalist[i];
                     emptyData.DataUse = true;
                     emptyData.DataItem.DataUse = true;
                     if (emptyData.DataItem.Buzzer_val > ConstantList.BuzzerList[ConstantList.BuzzerList.Count - 1].Key)
@@ -113,12 +113,12 @@ namespace LADataEditor
             if (settingData.Mode2Data == null) return;
             ObservableCollection<Mode2ItemBase> mode2Datalist = settingData.Mode2Data.DataList;
             if (mode2Datalist == null) return;
-            for (int I = 0; I < 15; I++)
+            for (int i = 0; i < 15; i++)
             {
                 Mode2ItemType2 emptyData = null;
-                if (I < mode2Datalist.Count)
+                if (i < mode2Datalist.Count)
                 {
-                    emptyData = (Mode2ItemType2)mode2Datalist[I];
+                    emptyData = (Mode2ItemType2)mode2Datalist[i];
                     emptyData.DataUse = true;
                 }
                 else
@@ -138,12 +138,12 @@ namespace LADataEditor
         {
             if (type2 == null) return;
 
-            for (int I = 0; I < 63; I++)
+            for (int i = 0; i < 63; i++)
             {
                 Mode2Type2Item emptyData = null;
-                if (I < type2.DataList.Count)
+                if (i < type2.DataList.Count)
                 {
-                    emptyData = type2.DataList[I];
+                    emptyData = type2.DataList[i];
                     emptyData.DataUse = true;
                     if (emptyData.Buzzer_val > ConstantList.BuzzerList[ConstantList.BuzzerList.Count - 1].Key)
                     {
@@ -157,11 +157,11 @@ namespace LADataEditor
                 {
                     emptyData = new Mode2Type2Item();
                     emptyData.DataUse = false;
-                    if (I == 0)
+                    if (i == 0)
                     {
                         emptyData.DataUse = true;
                     }
-                    emptyData.No = I + 1;
+                    emptyData.No = i + 1;
                     emptyData.BlinkCycle_label = ConstantList.BlinkingCycle2[emptyData.BlinkCycle_val].Label;
                     emptyData.Buzzer_label = ConstantList.BuzzerList[emptyData.Buzzer_val].Label;
                     emptyData.AddonPow_label = ConstantList.LightingAddonPowerList[emptyData.AddonPow_val].Label;
@@ -176,12 +176,12 @@ namespace LADataEditor
             type2.ChildDataCount = type2.DataList.Count;
             type2.RecalcDataSize();
 
-            for (int I = 0; I < 1; I++)
+            for (int i = 0; i < 1; i++)
             {
                 Mode2Type2Item emptyData = null;
-                if (I < type2.StopConditionData.Count)
+                if (i < type2.StopConditionData.Count)
                 {
-                    emptyData = type2.StopConditionData[I];
+                    emptyData = type2.StopConditionData[i];
                     emptyData.DataUse = true;
                     if (emptyData.Buzzer_val > ConstantList.BuzzerList[ConstantList.BuzzerList.Count - 1].Key)
                     {
@@ -192,7 +192,7 @@ namespace LADataEditor
                 else
                 {
                     emptyData = new Mode2Type2Item();
-                    emptyData.No = I + 1;
+                    emptyData.No = i + 1;
                     emptyData.DataUse = true;
                     emptyData.BlinkCycle_label = ConstantList.BlinkingCycle2[emptyData.BlinkCycle_val].Label;
                     emptyData.Buzzer_label = ConstantList.BuzzerList[emptyData.Buzzer_val].Label;
@@ -217,12 +217,12 @@ namespace LADataEditor
             ObservableCollection<Mode2ItemBase> mode2Datalist = settingData.Mode2Data.DataList;
             if (mode2Datalist == null) return;
 
-            for (int I = 0; I < 15; I++)
+            for (int i = 0; i < 15; i++)
             {
                 Mode2ItemType3 emptyData = null;
-                if (I < mode2Datalist.Count)
+                if (i < mode2Datalist.Count)
                 {
-                    emptyData = (Mode2ItemType3)mode2Datalist[I];
+                    emptyData = (Mode2ItemType3)mode2Datalist[i];
                     emptyData.DataUse = true;
                 }
                 else
@@ -242,12 +242,12 @@ namespace LADataEditor
         {
             if (type3 == null) return;
 
-            for (int I = 0; I < 63; I++)
+            for (int i = 0; i < 63; i++)
             {
                 Mode2Type3Item emptyData = null;
-                if (I < type3.DataList.Count)
+                if (i < type3.DataList.Count)
                 {
-                    emptyData = type3.DataList[I];
+                    emptyData = type3.DataList[i];
                     emptyData.DataUse = true;
                     if (emptyData.Buzzer_val > ConstantList.BuzzerList[ConstantList.BuzzerList.Count - 1].Key)
                     {
@@ -259,11 +259,11 @@ namespace LADataEditor
                 {
                     emptyData = new Mode2Type3Item();
                     emptyData.DataUse = false;
-                    if (I == 0)
+                    if (i == 0)
                     {
                         emptyData.DataUse = true;
                     }
-                    emptyData.No = I + 1;
+                    emptyData.No = i + 1;
                     emptyData.BlinkCycle_label = ConstantList.BlinkingCycle2[emptyData.BlinkCycle_val].Label;
                     emptyData.Buzzer_label = ConstantList.BuzzerList[emptyData.Buzzer_val].Label;
                     emptyData.AddonPow_label = ConstantList.LightingAddonPowerList[emptyData.AddonPow_val].Label;
@@ -303,17 +303,17 @@ namespace LADataEditor
             // -- 初回のみすること --
             // ブザーを初期化する
             comboSignalModeBuzzerNo.Items.Clear();
-            for (int I = 0; I < ConstantList.BuzzerList.Count; I++)
+            for (int i = 0; i < ConstantList.BuzzerList.Count; i++)
             {
-                comboSignalModeBuzzerNo.Items.Add(ConstantList.BuzzerList[I].Label);
+                comboSignalModeBuzzerNo.Items.Add(ConstantList.BuzzerList[i].Label);
             }
             comboSignalModeBuzzerNo.SelectedIndex = 0;
 
             // 点滅周期を初期化する
             comboSignalModeFlashRate.Items.Clear();
-            for (int I = 0; I < ConstantList.BlinkingCycle1.Count; I++)
+            for (int i = 0; i < ConstantList.BlinkingCycle1.Count; i++)
             {
-                comboSignalModeFlashRate.Items.Add(ConstantList.BlinkingCycle1[I].Label);
+                comboSignalModeFlashRate.Items.Add(ConstantList.BlinkingCycle1[i].Label);
             }
             comboSignalModeFlashRate.SelectedIndex = 0;
 
@@ -322,12 +322,12 @@ namespace LADataEditor
             int[] init = null;
             getSignalModeDefaultColor(settingData.CommonData.StepCount, out init);
             ColorInfoTable table = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.Index);
-            for (int I = 0; I < productStepCounts.Count; I++)
+            for (int i = 0; i < productStepCounts.Count; i++)
             {
-                for (int J = 5; J >= 1; J--)
+                for (int j = 5; j >= 1; j--)
                 {
-                    int index = init[J];
-                    setLabelStepColor(getSignalModeStepLabel(J), index, table[index].DisplayColor);
+                    int index = init[j];
+                    setLabelStepColor(getSignalModeStepLabel(j), index, table[index].DisplayColor);
                 }
             }
         }
@@ -373,9 +373,9 @@ namespace LADataEditor
                 // コンボボックスの表示項目
                 initializeDataGrid();
 
-                for (int I = 0; I < 31; I++)
+                for (int i = 0; i < 31; i++)
                 {
-                    comboSmartModeGroupNo.Items.Add(I + 1);
+                    comboSmartModeGroupNo.Items.Add(i + 1);
                 }
             }
             else if (settingData.Mode2Data.Mode2Type == 2)
@@ -383,23 +383,23 @@ namespace LADataEditor
                 // コンボボックスの表示項目
                 initializeDataGrid();
 
-                for (int I = 0; I < 15; I++)
+                for (int i = 0; i < 15; i++)
                 {
-                    comboSmartModeGroupNo.Items.Add(I + 1);
+                    comboSmartModeGroupNo.Items.Add(i + 1);
                 }
-                for (int I = 0; I < ConstantList.StopInputDisplaySettingList.Count; I++)
+                for (int i = 0; i < ConstantList.StopInputDisplaySettingList.Count; i++)
                 {
-                    comboStopPattern.Items.Add(ConstantList.StopInputDisplaySettingList[I].Label);
+                    comboStopPattern.Items.Add(ConstantList.StopInputDisplaySettingList[i].Label);
                 }
                 comboStopPattern.SelectedIndex = 0;
-                for (int I = 0; I < ConstantList.LightingRepeatSettingList.Count; I++)
+                for (int i = 0; i < ConstantList.LightingRepeatSettingList.Count; i++)
                 {
-                    comboLightRepeatSetting.Items.Add(ConstantList.LightingRepeatSettingList[I].Label);
+                    comboLightRepeatSetting.Items.Add(ConstantList.LightingRepeatSettingList[i].Label);
                 }
                 comboLightRepeatSetting.SelectedIndex = 0;
-                for (int I = 0; I < ConstantList.IntervalSettingListType2.Count; I++)
+                for (int i = 0; i < ConstantList.IntervalSettingListType2.Count; i++)
                 {
-                    comboInterval.Items.Add(ConstantList.IntervalSettingListType2[I].Label);
+                    comboInterval.Items.Add(ConstantList.IntervalSettingListType2[i].Label);
                 }
                 comboInterval.SelectedIndex = 0;
 
@@ -413,14 +413,14 @@ namespace LADataEditor
                 // コンボボックスの表示項目
                 initializeDataGrid();
 
-                for (int I = 0; I < 15; I++)
+                for (int i = 0; i < 15; i++)
                 {
-                    comboSmartModeGroupNo.Items.Add(I + 1);
+                    comboSmartModeGroupNo.Items.Add(i + 1);
                 }
 
-                for (int I = 0; I < ConstantList.IntervalSettingListType3.Count; I++)
+                for (int i = 0; i < ConstantList.IntervalSettingListType3.Count; i++)
                 {
-                    comboInterval.Items.Add(ConstantList.IntervalSettingListType3[I].Label);
+                    comboInterval.Items.Add(ConstantList.IntervalSettingListType3[i].Label);
                 }
                 comboInterval.SelectedIndex = 0;
             }
@@ -600,7 +600,7 @@ namespace LADataEditor
             {
                 cycleValue = 63;
             }
-            for (int I = 0; I < cycleValue; I++)
+            for (int i = 0; i < cycleValue; i++)
             {
                 // パターン設定欄の列を設定する
                 DataGridViewColumn dgvc = new DataGridViewColumn();
@@ -609,7 +609,7 @@ namespace LADataEditor
                 dgvc.Width = GRID_COLUMN_WIDTH;
 
                 // 項目名を設定
-                dgvc.HeaderText = Properties.Resources.GridDataNamePatternNo + (I + 1).ToString();
+                dgvc.HeaderText = Properties.Resources.GridDataNamePatternNo + (i + 1).ToString();
                 dgvc.CellTemplate = new DataGridViewTextBoxCell();
                 ((DataGridViewTextBoxCell)dgvc.CellTemplate).MaxInputLength = 3600.ToString().Length;
 
@@ -617,7 +617,7 @@ namespace LADataEditor
                 dataGridPattern.Columns.Add(dgvc);
 
                 // 最初の項目を追加する
-                if (I == 0)
+                if (i == 0)
                 {
                     // 最初のみ項目名を追加する
                     dataGridPattern.RowHeadersWidth = GRID_ROW_HEADER_WIDTH;
@@ -655,38 +655,38 @@ namespace LADataEditor
                 }
 
                 // セルの形を選択ができるように設定する
-                dataGridPattern.Rows[0].Cells[I] = new DataGridViewCheckBoxCell(false);
+                dataGridPattern.Rows[0].Cells[i] = new DataGridViewCheckBoxCell(false);
                 // 6行目の各列にコンボボックスを入れる
-                dataGridPattern.Rows[6].Cells[I] = new DataGridViewComboBoxCell();
+                dataGridPattern.Rows[6].Cells[i] = new DataGridViewComboBoxCell();
                 dataGridPattern.Rows[6].Height = comboStopPattern.Height; // コントロール同じ高さにする。(なんか適当にしている。。)
-                dataGridPattern.Rows[8].Cells[I] = new DataGridViewComboBoxCell();
+                dataGridPattern.Rows[8].Cells[i] = new DataGridViewComboBoxCell();
                 dataGridPattern.Rows[8].Height = comboStopPattern.Height; // コントロール同じ高さにする。(なんか適当にしている。。)
-                dataGridPattern.Rows[9].Cells[I] = new DataGridViewComboBoxCell();
+                dataGridPattern.Rows[9].Cells[i] = new DataGridViewComboBoxCell();
                 dataGridPattern.Rows[9].Height = comboStopPattern.Height; // コントロール同じ高さにする。(なんか適当にしている。。)
                 // データ行の一行目項目のみ読み込み専用として設定してグレーアウトさせる
                 dataGridPattern[0, 0].ReadOnly = true;
 
-                for (int J = 0; J < ConstantList.BlinkingCycle2.Count; J++)
+                for (int j = 0; j < ConstantList.BlinkingCycle2.Count; j++)
                 {
-                    ((DataGridViewComboBoxCell)dataGridPattern.Rows[6].Cells[I]).Items.Add(ConstantList.BlinkingCycle2[J].Label);
+                    ((DataGridViewComboBoxCell)dataGridPattern.Rows[6].Cells[i]).Items.Add(ConstantList.BlinkingCycle2[j].Label);
                 }
-                ((DataGridViewComboBoxCell)dataGridPattern.Rows[6].Cells[I]).Value = ConstantList.BlinkingCycle2[0].Label;
+                ((DataGridViewComboBoxCell)dataGridPattern.Rows[6].Cells[i]).Value = ConstantList.BlinkingCycle2[0].Label;
 
-                for (int J = 0; J < ConstantList.BuzzerList.Count; J++)
+                for (int j = 0; j < ConstantList.BuzzerList.Count; j++)
                 {
-                    ((DataGridViewComboBoxCell)dataGridPattern.Rows[8].Cells[I]).Items.Add(ConstantList.BuzzerList[J].Label);
+                    ((DataGridViewComboBoxCell)dataGridPattern.Rows[8].Cells[i]).Items.Add(ConstantList.BuzzerList[j].Label);
                 }
-                ((DataGridViewComboBoxCell)dataGridPattern.Rows[8].Cells[I]).Value = ConstantList.BuzzerList[0].Label;
+                ((DataGridViewComboBoxCell)dataGridPattern.Rows[8].Cells[i]).Value = ConstantList.BuzzerList[0].Label;
 
-                for (int J = 0; J < ConstantList.LightingAddonPowerList.Count; J++)
+                for (int j = 0; j < ConstantList.LightingAddonPowerList.Count; j++)
                 {
-                    ((DataGridViewComboBoxCell)dataGridPattern.Rows[9].Cells[I]).Items.Add(ConstantList.LightingAddonPowerList[J].Label);
+                    ((DataGridViewComboBoxCell)dataGridPattern.Rows[9].Cells[i]).Items.Add(ConstantList.LightingAddonPowerList[j].Label);
                 }
-                ((DataGridViewComboBoxCell)dataGridPattern.Rows[9].Cells[I]).Value = ConstantList.LightingAddonPowerList[0].Label;
+                ((DataGridViewComboBoxCell)dataGridPattern.Rows[9].Cells[i]).Value = ConstantList.LightingAddonPowerList[0].Label;
 
 
                 // 保持時間の行はText入力の数字
-                dataGridPattern.Rows[7].Cells[I].Value = 0;
+                dataGridPattern.Rows[7].Cells[i].Value = 0;
 
                 switch (settingData.Mode2Data.Mode2Type)
                 {
@@ -757,21 +757,21 @@ namespace LADataEditor
                 ((DataGridViewCheckBoxCell)dataGridStopPattern.Rows[0].Cells[0]).Value = true;
                 ((DataGridViewCheckBoxCell)dataGridStopPattern.Rows[0].Cells[0]).ReadOnly = true;
 
-                for (int J = 0; J < ConstantList.BlinkingCycle2.Count; J++)
+                for (int j = 0; j < ConstantList.BlinkingCycle2.Count; j++)
                 {
-                    ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[6].Cells[0]).Items.Add(ConstantList.BlinkingCycle2[J].Label);
+                    ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[6].Cells[0]).Items.Add(ConstantList.BlinkingCycle2[j].Label);
                 }
                 ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[6].Cells[0]).Value = ConstantList.BlinkingCycle2[0].Label;
 
-                for (int J = 0; J < ConstantList.BuzzerList.Count; J++)
+                for (int j = 0; j < ConstantList.BuzzerList.Count; j++)
                 {
-                    ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[8].Cells[0]).Items.Add(ConstantList.BuzzerList[J].Label);
+                    ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[8].Cells[0]).Items.Add(ConstantList.BuzzerList[j].Label);
                 }
                 ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[8].Cells[0]).Value = ConstantList.BuzzerList[0].Label;
 
-                for (int J = 0; J < ConstantList.LightingAddonPowerList.Count; J++)
+                for (int j = 0; j < ConstantList.LightingAddonPowerList.Count; j++)
                 {
-                    ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[9].Cells[0]).Items.Add(ConstantList.LightingAddonPowerList[J].Label);
+                    ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[9].Cells[0]).Items.Add(ConstantList.LightingAddonPowerList[j].Label);
                 }
                 ((DataGridViewComboBoxCell)dataGridStopPattern.Rows[9].Cells[0]).Value = ConstantList.LightingAddonPowerList[0].Label;
 
@@ -832,61 +832,61 @@ namespace LADataEditor
                     break;
             }
 
-            for (int I = 0; I < lbSignalMode.Count; I++)
+            for (int i = 0; i < lbSignalMode.Count; i++)
             {
-                if (I >= settingData.CommonData.StepCount)
+                if (i >= settingData.CommonData.StepCount)
                 {
-                    lbSignalMode[I].Text = Properties.Resources.ConstList_SelColor_NotLight;
-                    lbSignalMode[I].Visible = false;
+                    lbSignalMode[i].Text = Properties.Resources.ConstList_SelColor_NotLight;
+                    lbSignalMode[i].Visible = false;
                 }
                 else
                 {
-                    lbSignalMode[I].Text = string.Empty;
-                    lbSignalMode[I].Visible = true;
+                    lbSignalMode[i].Text = string.Empty;
+                    lbSignalMode[i].Visible = true;
                 }
             }
-            for (int I = 0; I < lbSmartMode.Count; I++)
+            for (int i = 0; i < lbSmartMode.Count; i++)
             {
-                if (I >= settingData.CommonData.StepCount)
+                if (i >= settingData.CommonData.StepCount)
                 {
-                    lbSmartMode[I].Text = Properties.Resources.ConstList_SelColor_NotLight;
-                    lbSmartMode[I].Visible = false;
+                    lbSmartMode[i].Text = Properties.Resources.ConstList_SelColor_NotLight;
+                    lbSmartMode[i].Visible = false;
                 }
                 else
                 {
-                    lbSmartMode[I].Text = string.Empty;
-                    lbSmartMode[I].Visible = true;
+                    lbSmartMode[i].Text = string.Empty;
+                    lbSmartMode[i].Visible = true;
                 }
             }
 
-            for (int I = 0; I <= (5 - 1); I++)
+            for (int i = 0; i <= (5 - 1); i++)
             {
                 // プルダウンで表示するステップを判定する
-                if (settingData.CommonData.StepCount > I)
+                if (settingData.CommonData.StepCount > i)
                 {
-                    dataGridPattern.Rows[5 - I].Visible = true;
+                    dataGridPattern.Rows[5 - i].Visible = true;
                     if (settingData.Mode2Data.Mode2Type == 2)
                     {
-                        dataGridStopPattern.Rows[5 - I].Visible = true;
+                        dataGridStopPattern.Rows[5 - i].Visible = true;
                     }
                 }
                 else
                 {
-                    dataGridPattern.Rows[5 - I].Visible = false;
+                    dataGridPattern.Rows[5 - i].Visible = false;
                     if (settingData.Mode2Data.Mode2Type == 2)
                     {
-                        dataGridStopPattern.Rows[5 - I].Visible = false;
+                        dataGridStopPattern.Rows[5 - i].Visible = false;
                     }
                 }
             }
 
             // 内容が上詰めになるように詰める
             var tmpVisibleNo = 0;
-            for (int I = 0; I < dataGridPattern.RowCount; I++)
+            for (int i = 0; i < dataGridPattern.RowCount; i++)
             {
-                if (I >= 1 && I <= 5 && dataGridPattern.Rows[I].Visible == true)
+                if (i >= 1 && i <= 5 && dataGridPattern.Rows[i].Visible == true)
                 {
-                    dataGridPattern.Rows[I].HeaderCell.Value = string.Format(Properties.Resources.GridDataNameLight, tmpVisibleNo + 1);
+                    dataGridPattern.Rows[i].HeaderCell.Value = string.Format(Properties.Resources.GridDataNameLight, tmpVisibleNo + 1);
                     tmpVisibleNo++;
                 }
             }
