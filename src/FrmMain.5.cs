@@ -57,13 +57,13 @@ namespace LADataEditor
             {
                 // 編集できるようにUIの対応を行うための処理
                 // editDataにデータを追加して編集できるようにしている。
-                case 1: setSingleLightTypeEditDataFormat(settingData); break;
-                case 2: setTimeTriggerTypeEditDataFormat(settingData); break;
-                case 3: setPulseTriggerTypeEditDataFormat(settingData); break;
+                case Mode2Info.Type1: setSingleLightTypeEditDataFormat(settingData); break;
+                case Mode2Info.Type2: setTimeTriggerTypeEditDataFormat(settingData); break;
+                case Mode2Info.Type3: setPulseTriggerTypeEditDataFormat(settingData); break;
                 default:
                     {
                         // 不明なモードは単独灯タイプとして扱う
-                        settingData.Mode2Data.Mode2Type = 1;
+                        settingData.Mode2Data.Mode2Type = Mode2Info.Type1;
                         setSingleLightTypeEditDataFormat(settingData);
                         break;
                     }
@@ -79,7 +79,7 @@ namespace LADataEditor
             ObservableCollection<Mode2ItemBase> mode2Datalist = settingData.Mode2Data.DataList;
             if (mode2Datalist == null) return;
 
-            for (int i = 0; i < 31; i++)
+            for (int i = 0; i < Constants.MODE2_TYPE1_MAXDATA_COUNT; i++)
             {
                 Mode2ItemType1 emptyData = null;
                 if (i < mode2Datalist.Count)
@@ -113,7 +113,7 @@ namespace LADataEditor
             if (settingData.Mode2Data == null) return;
             ObservableCollection<Mode2ItemBase> mode2Datalist = settingData.Mode2Data.DataList;
             if (mode2Datalist == null) return;
-            for (int i = 0; i < 15; i++)
+            for (int i = 0; i < Constants.MODE2_TYPE2_MAXDATA_COUNT; i++)
             {
                 Mode2ItemType2 emptyData = null;
                 if (i < mode2Datalist.Count)
@@ -217,7 +217,7 @@ namespace LADataEditor
             ObservableCollection<Mode2ItemBase> mode2Datalist = settingData.Mode2Data.DataList;
             if (mode2Datalist == null) return;
 
-            for (int i = 0; i < 15; i++)
+            for (int i = 0; i < Constants.MODE2_TYPE3_MAXDATA_COUNT; i++)
             {
                 Mode2ItemType3 emptyData = null;
                 if (i < mode2Datalist.Count)
@@ -368,22 +368,22 @@ namespace LADataEditor
             comboLightRepeatSetting.Items.Clear();
             comboInterval.Items.Clear();
 
-            if (settingData.Mode2Data.Mode2Type == 1)
+            if (settingData.Mode2Data.Mode2Type == Mode2Info.Type1)
             {
                 // コンボボックスの表示項目
                 initializeDataGrid();
 
-                for (int i = 0; i < 31; i++)
+                for (int i = 0; i < Constants.MODE2_TYPE1_MAXDATA_COUNT; i++)
                 {
                     comboSmartModeGroupNo.Items.Add(i + 1);
                 }
             }
-            else if (settingData.Mode2Data.Mode2Type == 2)
+            else if (settingData.Mode2Data.Mode2Type == Mode2Info.Type2)
             {
                 // コンボボックスの表示項目
                 initializeDataGrid();
 
-                for (int i = 0; i < 15; i++)
+                for (int i = 0; i < Constants.MODE2_TYPE2_MAXDATA_COUNT; i++)
                 {
                     comboSmartModeGroupNo.Items.Add(i + 1);
                 }
@@ -408,12 +408,12 @@ namespace LADataEditor
                 radio100msSecond.Checked = true;
                 radio100msSecond.CheckedChanged += new EventHandler(radioTimeSpan_CheckedChanged);
             }
-            else if (settingData.Mode2Data.Mode2Type == 3)
+            else if (settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
             {
                 // コンボボックスの表示項目
                 initializeDataGrid();
 
-                for (int i = 0; i < 15; i++)
+                for (int i = 0; i < Constants.MODE2_TYPE3_MAXDATA_COUNT; i++)
                 {
                     comboSmartModeGroupNo.Items.Add(i + 1);
                 }
@@ -456,7 +456,7 @@ namespace LADataEditor
             switch (settingData.Mode2Data.Mode2Type)
             {
                 default: return;
-                case 1:
+                case Mode2Info.Type1:
                     // 単独灯モードではスマートモードの機能を表示しない
                     groupTimeSpanSettiing.Visible = false;
                     groupStopPattern.Visible = false;
@@ -490,7 +490,7 @@ namespace LADataEditor
                     toolStripButton_PtnDel.Visible = false;
                     toolStripButton_PtnCpyInsrt.Visible = false;
                     break;
-                case 2:
+                case Mode2Info.Type2:
                     // 時間トリガータイプではスマートモードの機能を表示する
                     groupTimeSpanSettiing.Visible = true;
                     groupStopPattern.Visible = true;
@@ -526,7 +526,7 @@ namespace LADataEditor
                     toolStripButton_PtnDel.Visible = true;
                     toolStripButton_PtnCpyInsrt.Visible = true;
                     break;
-                case 3:
+                case Mode2Info.Type3:
                     // パルストリガータイプではスマートモードの機能を表示しない
                     groupTimeSpanSettiing.Visible = false;
                     groupStopPattern.Visible = false;
@@ -595,8 +595,8 @@ namespace LADataEditor
             // 使用する行数列数を設定する
             // 列数は項目番号の関係でよしなに列数を設定している
             int cycleValue = 1;
-            if (settingData.Mode2Data.Mode2Type == 2 ||
-                settingData.Mode2Data.Mode2Type == 3)
+            if (settingData.Mode2Data.Mode2Type == Mode2Info.Type2 ||
+                settingData.Mode2Data.Mode2Type == Mode2Info.Type3)
             {
                 cycleValue = 63;
             }
@@ -611,7 +611,7 @@ namespace LADataEditor
                 // 項目名を設定
                 dgvc.HeaderText = Properties.Resources.GridDataNamePatternNo + (i + 1).ToString();
                 dgvc.CellTemplate = new DataGridViewTextBoxCell();
-                ((DataGridViewTextBoxCell)dgvc.CellTemplate).MaxInputLength = 3600.ToString().Length;
+                ((DataGridViewTextBoxCell)dgvc.CellTemplate).MaxInputLength = Constants.MAX_HOLD_TIME.ToString().Length;
 
                 // 項目を追加
                 dataGridPattern.Columns.Add(dgvc);
@@ -690,17 +690,17 @@ namespace LADataEditor
 
                 switch (settingData.Mode2Data.Mode2Type)
                 {
-                    case 1:
+                    case Mode2Info.Type1:
                         dataGridPattern.Rows[0].Visible = false;
                         dataGridPattern.Rows[7].Visible = false;
                         dataGridPattern.Rows[9].Visible = false;
                         break;
-                    case 3:
+                    case Mode2Info.Type3:
                         dataGridPattern.Rows[7].Visible = false;
                         break;
                 }
                 // 単色の場合は列を表示しない
-                if (settingData.Mode2Data.Mode2Type == 1)
+                if (settingData.Mode2Data.Mode2Type == Mode2Info.Type1)
                 {
                     dataGridPattern.ColumnHeadersVisible = false;
                 }
@@ -718,10 +718,10 @@ namespace LADataEditor
             // スマートモード停止条件の表示
 
             // 文字数制限をかける
-            ((DataGridViewTextBoxCell)dataGridStopPattern.Columns[0].CellTemplate).MaxInputLength = 3600.ToString().Length;
+            ((DataGridViewTextBoxCell)dataGridStopPattern.Columns[0].CellTemplate).MaxInputLength = Constants.MAX_HOLD_TIME.ToString().Length;
             dataGridStopPattern.Columns[0].HeaderText = Properties.Resources.GridDataNamePatternStop;
 
-            if (settingData.Mode2Data.Mode2Type == 2)
+            if (settingData.Mode2Data.Mode2Type == Mode2Info.Type2)
             {
                 // データ行の項目をクリアする
                 dataGridStopPattern.Rows.Clear();
@@ -859,13 +859,13 @@ namespace LADataEditor
                 }
             }
 
-            for (int i = 0; i <= (5 - 1); i++)
+            for (int i = 0; i <= (ConstantIndex.MaxStepCount - 1); i++)
             {
                 // プルダウンで表示するステップを判定する
                 if (settingData.CommonData.StepCount > i)
                 {
                     dataGridPattern.Rows[5 - i].Visible = true;
-                    if (settingData.Mode2Data.Mode2Type == 2)
+                    if (settingData.Mode2Data.Mode2Type == Mode2Info.Type2)
                     {
                         dataGridStopPattern.Rows[5 - i].Visible = true;
                     }
@@ -873,7 +873,7 @@ namespace LADataEditor
                 else
                 {
                     dataGridPattern.Rows[5 - i].Visible = false;
-                    if (settingData.Mode2Data.Mode2Type == 2)
+                    if (settingData.Mode2Data.Mode2Type == Mode2Info.Type2)
                     {
                         dataGridStopPattern.Rows[5 - i].Visible = false;
                     }
