@@ -319,14 +319,14 @@ namespace LADataEditor
 
             // 色定義の初期化
             // 底面知らせ灯の色を取得する
-            int[] init = null;
-            getSignalModeDefaultColor(settingData.CommonData.StepCount, out init);
+            int[] defaultColorIDs = null;
+            getSignalModeDefaultColor(settingData.CommonData.StepCount, out defaultColorIDs);
             ColorInfoTable table = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.Index);
             for (int i = 0; i < productStepCounts.Count; i++)
             {
                 for (int j = 5; j >= 1; j--)
                 {
-                    int index = init[j];
+                    int index = defaultColorIDs[j];
                     setLabelStepColor(getSignalModeStepLabel(j), index, table[index].DisplayColor);
                 }
             }
@@ -425,10 +425,9 @@ namespace LADataEditor
                 comboInterval.SelectedIndex = 0;
             }
 
-            LADataEditor.Data.ColorInfoTable palette = null;
-            palette = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.Base);
-            picColorPalette.Tag = LADataEditor.Data.ColorInfo.BlankColorID;
-            picColorPalette.BackColor = LADataEditor.Data.ColorInfo.BlankColor;
+            ColorInfoTable palette = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.Base);
+            picColorPalette.Tag = ColorInfo.BlankColorID;
+            picColorPalette.BackColor = ColorInfo.BlankColor;
 
             // デフォルトを判定して、Key=>数値に変換
             if (radioCycleSpeedSlow.Checked == true)
