@@ -101,7 +101,7 @@ namespace LADataEditor
                             ((DataGridViewTextBoxCell)rowCol[ConstantIndex.ModeData2Item.ContinuousLightIllum].Cells[0]).Value = groupData.StopConditionData[0].LightTimeNum_val;
                             ((DataGridViewComboBoxCell)rowCol[ConstantIndex.ModeData2Item.BuzzerNo].Cells[0]).Value = groupData.StopConditionData[0].Buzzer_label;
                             ((DataGridViewComboBoxCell)rowCol[ConstantIndex.ModeData2Item.AddOnPow].Cells[0]).Value = groupData.StopConditionData[0].AddonPow_label;
-                            ((DataGridViewCheckBoxCell)rowCol[ConstantIndex.ModeData2Item.DataUse].Cells[0]).Value = (bool)true;
+                            ((DataGridViewCheckBoxCell)rowCol[ConstantIndex.ModeData2Item.DataUse].Cells[0]).Value = true;
 
                             break;
                         }
@@ -803,7 +803,7 @@ namespace LADataEditor
             keyString = ((DataGridViewComboBoxCell)grid[0, ConstantIndex.ModeData1Item.BlinkCycle]).Value.ToString();
             for (int i = 0; i < lstItems.Count; i++)
             {
-                if (lstItems[i].ToString() == keyString.ToString())
+                if (lstItems[i].ToString() == keyString)
                 {
                     dataPat.BlinkCycle_val = i;
                     dataPat.BlinkCycle_label = keyString;
@@ -815,7 +815,7 @@ namespace LADataEditor
             keyString = ((DataGridViewComboBoxCell)dataGridPattern[0, ConstantIndex.ModeData1Item.BuzzerNo]).Value.ToString();
             for (int i = 0; i < lstItems.Count; i++)
             {
-                if (lstItems[i].ToString() == keyString.ToString())
+                if (lstItems[i].ToString() == keyString)
                 {
                     dataPat.Buzzer_val = i;
                     dataPat.Buzzer_label = keyString;
