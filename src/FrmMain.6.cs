@@ -573,10 +573,10 @@ namespace LADataEditor
                         {
                             return;
                         }
-                        Mode2ItemType1 da = (Mode2ItemType1)settingData.Mode2Data.DataList[smartModeDataIndex];
+                        Mode2ItemType1 groupData = (Mode2ItemType1)settingData.Mode2Data.DataList[smartModeDataIndex];
 
-                        palette = getMode2ItemPalette(da);
-                        Mode2Type1Item mode2t1 = da.DataItem;
+                        palette = getMode2ItemPalette(groupData);
+                        Mode2Type1Item mode2t1 = groupData.DataItem;
 
                         getStepColor(mode2t1, dataItem.StepCount, out red, out green, out blue);
                         for (i = ConstantIndex.MaxStepCount; i >= ConstantIndex.MinStepCount; i--)
@@ -589,25 +589,25 @@ namespace LADataEditor
                         {
                             return;
                         }
-                        Mode2ItemType2 da = (Mode2ItemType2)settingData.Mode2Data.DataList[smartModeDataIndex];
+                        Mode2ItemType2 groupData = (Mode2ItemType2)settingData.Mode2Data.DataList[smartModeDataIndex];
                         ColorInfoTable stopdataPalette = null;
 
-                        palette = getMode2ItemType2Palette(da);
-                        stopdataPalette = getMode2ItemType2StopDataPalette(da);
-                        for (int row = 0; row < da.DataList.Count; row++)
+                        palette = getMode2ItemType2Palette(groupData);
+                        stopdataPalette = getMode2ItemType2StopDataPalette(groupData);
+                        for (int column = 0; column < groupData.DataList.Count; column++)
                         {
-                            Mode2Type2Item item = da.DataList[row];
+                            Mode2Type2Item item = groupData.DataList[column];
                             getStepColor(item, dataItem.StepCount, out red, out green, out blue);
                             for (i = ConstantIndex.MaxStepCount; i >= ConstantIndex.MinStepCount; i--)
-                                setGridStepColor(dataGridPattern, row, i, palette, red[i], green[i], blue[i]);
+                                setGridStepColor(dataGridPattern, column, i, palette, red[i], green[i], blue[i]);
                         }
 
-                        for (int row = 0; row < da.StopConditionData.Count; row++)
+                        for (int column = 0; column < groupData.StopConditionData.Count; column++)
                         {
-                            Mode2Type2Item item = da.StopConditionData[row];
+                            Mode2Type2Item item = groupData.StopConditionData[column];
                             getStepColor(item, dataItem.StepCount, out red, out green, out blue);
                             for (i = ConstantIndex.MaxStepCount; i >= ConstantIndex.MinStepCount; i--)
-                                setGridStepColor(dataGridStopPattern, row, i, stopdataPalette, red[i], green[i], blue[i]);
+                                setGridStepColor(dataGridStopPattern, column, i, stopdataPalette, red[i], green[i], blue[i]);
                         }
 
                         break;
@@ -619,15 +619,15 @@ namespace LADataEditor
                         {
                             return;
                         }
-                        Mode2ItemType3 da = (Mode2ItemType3)settingData.Mode2Data.DataList[smartModeDataIndex];
+                        Mode2ItemType3 groupData = (Mode2ItemType3)settingData.Mode2Data.DataList[smartModeDataIndex];
 
-                        palette = getMode2ItemPalette(da);
-                        for (int row = 0; row < da.DataList.Count; row++)
+                        palette = getMode2ItemPalette(groupData);
+                        for (int column = 0; column < groupData.DataList.Count; column++)
                         {
-                            Mode2Type3Item item = da.DataList[row];
+                            Mode2Type3Item item = groupData.DataList[column];
                             getStepColor(item, dataItem.StepCount, out red, out green, out blue);
                             for (i = ConstantIndex.MaxStepCount; i >= ConstantIndex.MinStepCount; i--)
-                                setGridStepColor(dataGridPattern, row, i, palette, red[i], green[i], blue[i]);
+                                setGridStepColor(dataGridPattern, column, i, palette, red[i], green[i], blue[i]);
                         }
 
                         break;
