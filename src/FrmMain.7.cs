@@ -64,7 +64,7 @@ namespace LADataEditor
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
-                    if (items[i].ToString() == itemName.ToString())
+                    if (items[i].ToString() == itemName)
                     {
                         item.BlinkCycle_val = i;
                         item.BlinkCycle_label = itemName;
@@ -84,7 +84,7 @@ namespace LADataEditor
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
-                    if (items[j].ToString() == itemName.ToString())
+                    if (items[j].ToString() == itemName)
                     {
                         item.Buzzer_val = j;
                         item.Buzzer_label = itemName;
@@ -98,7 +98,7 @@ namespace LADataEditor
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
-                    if (items[k].ToString() == itemName.ToString())
+                    if (items[k].ToString() == itemName)
                     {
                         item.AddonPow_val = k;
                         item.AddonPow_label = itemName;
@@ -208,7 +208,7 @@ namespace LADataEditor
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
-                    if (items[i].ToString() == itemName.ToString())
+                    if (items[i].ToString() == itemName)
                     {
                         item.BlinkCycle_val = i;
                         item.BlinkCycle_label = itemName;
@@ -227,7 +227,7 @@ namespace LADataEditor
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
-                    if (items[j].ToString() == itemName.ToString())
+                    if (items[j].ToString() == itemName)
                     {
                         item.Buzzer_val = j;
                         item.Buzzer_label = itemName;
@@ -241,7 +241,7 @@ namespace LADataEditor
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
-                    if (items[k].ToString() == itemName.ToString())
+                    if (items[k].ToString() == itemName)
                     {
                         item.AddonPow_val = k;
                         item.AddonPow_label = itemName;
@@ -346,7 +346,7 @@ namespace LADataEditor
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
-                    if (items[i].ToString() == itemName.ToString())
+                    if (items[i].ToString() == itemName)
                     {
                         item.BlinkCycle_val = i;
                         item.BlinkCycle_label = itemName;
@@ -360,7 +360,7 @@ namespace LADataEditor
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
-                    if (items[j].ToString() == itemName.ToString())
+                    if (items[j].ToString() == itemName)
                     {
                         item.Buzzer_val = j;
                         item.Buzzer_label = itemName;
@@ -374,7 +374,7 @@ namespace LADataEditor
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
-                    if (items[k].ToString() == itemName.ToString())
+                    if (items[k].ToString() == itemName)
                     {
                         item.AddonPow_val = k;
                         item.AddonPow_label = itemName;
