@@ -74,8 +74,7 @@ namespace LADataEditor
 
 
                 // LightingTime
-                int value = int.Parse(grid[c, 7].Value.ToString());
-                item.LightTimeNum_val = value;
+                item.LightTimeNum_val = int.Parse(grid[c, 7].Value.ToString());
 
 
                 // Buzzer
@@ -218,8 +217,7 @@ namespace LADataEditor
 
 
                 // LightingTime
-                int value = int.Parse(grid[c, 7].Value.ToString());
-                item.LightTimeNum_val = value;
+                item.LightTimeNum_val = int.Parse(grid[c, 7].Value.ToString());
 
                 // Buzzer
                 items = ((DataGridViewComboBoxCell)grid[c, 8]).Items;
