@@ -56,11 +56,11 @@ namespace LADataEditor
                 string itemName = string.Empty;
 
                 Mode2Type2Item item = groupData.DataList[c];
-                item.DataUse = (bool)grid[c, 0].Value;
+                item.DataUse = (bool)grid[c, ConstantIndex.ModeData2Item.DataUse].Value;
 
                 // BlinkCycle
-                items = ((DataGridViewComboBoxCell)grid[c, 6]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 6]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Value.ToString();
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
@@ -74,12 +74,12 @@ namespace LADataEditor
 
 
                 // LightingTime
-                item.LightTimeNum_val = int.Parse(grid[c, 7].Value.ToString());
+                item.LightTimeNum_val = int.Parse(grid[c, ConstantIndex.ModeData2Item.ContinuousLightIllum].Value.ToString());
 
 
                 // Buzzer
-                items = ((DataGridViewComboBoxCell)grid[c, 8]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 8]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Value.ToString();
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
@@ -92,8 +92,8 @@ namespace LADataEditor
                 }
 
                 //Addon Pow
-                items = ((DataGridViewComboBoxCell)grid[c, 9]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 9]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Value.ToString();
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
@@ -199,11 +199,11 @@ namespace LADataEditor
                 string itemName = string.Empty;
 
                 Mode2Type2Item item = groupData.StopConditionData[c];
-                item.DataUse = (bool)grid[c, 0].Value;
+                item.DataUse = (bool)grid[c, ConstantIndex.ModeData2Item.DataUse].Value;
 
                 // BlinkCycle
-                items = ((DataGridViewComboBoxCell)grid[c, 6]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 6]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Value.ToString();
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
@@ -217,11 +217,11 @@ namespace LADataEditor
 
 
                 // LightingTime
-                item.LightTimeNum_val = int.Parse(grid[c, 7].Value.ToString());
+                item.LightTimeNum_val = int.Parse(grid[c, ConstantIndex.ModeData2Item.ContinuousLightIllum].Value.ToString());
 
                 // Buzzer
-                items = ((DataGridViewComboBoxCell)grid[c, 8]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 8]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Value.ToString();
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
@@ -234,8 +234,8 @@ namespace LADataEditor
                 }
 
                 //Addon Pow
-                items = ((DataGridViewComboBoxCell)grid[c, 9]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 9]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Value.ToString();
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
@@ -336,11 +336,11 @@ namespace LADataEditor
 
                 Mode2Type3Item item = groupData.DataList[c];
 
-                item.DataUse = (bool)grid[c, 0].Value;
+                item.DataUse = (bool)grid[c, ConstantIndex.ModeData3Item.DataUse].Value;
 
                 // BlinkCycle
-                items = ((DataGridViewComboBoxCell)grid[c, 6]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 6]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BlinkCycle]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BlinkCycle]).Value.ToString();
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
@@ -353,8 +353,8 @@ namespace LADataEditor
                 }
 
                 // Buzzer
-                items = ((DataGridViewComboBoxCell)grid[c, 8]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 8]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BuzzerNo]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BuzzerNo]).Value.ToString();
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
@@ -367,8 +367,8 @@ namespace LADataEditor
                 }
 
                 //Addon Pow
-                items = ((DataGridViewComboBoxCell)grid[c, 9]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 9]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.AddOnPow]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.AddOnPow]).Value.ToString();
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
