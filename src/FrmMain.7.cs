@@ -475,7 +475,7 @@ namespace LADataEditor
             {
                 switch (this.settingData.Mode2Data.Mode2Type)
                 {
-                    case 1:
+                    case Mode2Info.Type1:
                         Mode2ItemType1 item1 = (Mode2ItemType1)this.settingData.Mode2Data.DataList[smartModeDataIndex];
                         if (item1 == null)
                         {
@@ -489,7 +489,7 @@ namespace LADataEditor
 
                         break;
 
-                    case 2:
+                    case Mode2Info.Type2:
                         Mode2ItemType2 item2 = (Mode2ItemType2)this.settingData.Mode2Data.DataList[smartModeDataIndex];
                         if (item2 == null)
                         {
@@ -507,7 +507,7 @@ namespace LADataEditor
 
                         break;
 
-                    case 3:
+                    case Mode2Info.Type3:
                         Mode2ItemType3 item3 = (Mode2ItemType3)this.settingData.Mode2Data.DataList[smartModeDataIndex];
                         if (item3 == null)
                         {
@@ -725,7 +725,7 @@ namespace LADataEditor
 
                 switch (this.settingData.Mode2Data.Mode2Type)
                 {
-                    case 1:
+                    case Mode2Info.Type1:
                         for (int c = 0; c < this.settingData.Mode2Data.DataList.Count; c++)
                         {
                             Mode2ItemType1 mode2Data = (Mode2ItemType1)this.settingData.Mode2Data.DataList[c];
@@ -736,7 +736,7 @@ namespace LADataEditor
                         break;
 
 
-                    case 2:
+                    case Mode2Info.Type2:
                         for (int c = 0; c < this.settingData.Mode2Data.DataList.Count; c++)
                         {
                             Mode2ItemType2 mode2Data = (Mode2ItemType2)this.settingData.Mode2Data.DataList[c];
@@ -757,7 +757,7 @@ namespace LADataEditor
                         break;
 
 
-                    case 3:
+                    case Mode2Info.Type3:
                         for (int c = 0; c < this.settingData.Mode2Data.DataList.Count; c++)
                         {
                             Mode2ItemType3 mode2Data = (Mode2ItemType3)this.settingData.Mode2Data.DataList[c];
@@ -980,12 +980,12 @@ namespace LADataEditor
 
                     switch (this.settingData.Mode2Data.Mode2Type)
                     {
-                        case 1:
+                        case Mode2Info.Type1:
                             // 1パターンであるため、処理を行わない
                             break;
 
 
-                        case 2:
+                        case Mode2Info.Type2:
                             // ・・・データ使用フラグがONの中で最も大きい値を格納する
                             for (int j = 0; j < ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList.Count; j++)
                             {
@@ -1011,7 +1011,7 @@ namespace LADataEditor
                             break;
 
 
-                        case 3:
+                        case Mode2Info.Type3:
                             for (int j = 0; j < ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList.Count; j++)
                             {
                                 if (((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList[j].DataUse)
@@ -1064,7 +1064,7 @@ namespace LADataEditor
 
             switch (this.settingData.Mode2Data.Mode2Type)
             {
-                case 1:
+                case Mode2Info.Type1:
                     // モード固有のデータは無い
                     for (int i = 0; i < this.settingData.Mode2Data.DataList.Count; i++)
                     {
@@ -1090,7 +1090,7 @@ namespace LADataEditor
                     break;
 
 
-                case 2:
+                case Mode2Info.Type2:
                     // 連続データ使用しているかどうか
                     for (int i = 0; i < this.settingData.Mode2Data.DataList.Count; i++)
                     {
@@ -1133,7 +1133,7 @@ namespace LADataEditor
                     break;
 
 
-                case 3:
+                case Mode2Info.Type3:
                     // 連続データ使用しているかどうか
                     for (int i = 0; i < this.settingData.Mode2Data.DataList.Count; i++)
                     {
