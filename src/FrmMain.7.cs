@@ -823,7 +823,7 @@ namespace LADataEditor
                 this.deleteNeedlessData();
 
                 // データ容量チェック
-                int freeSize = 15968 - this.settingData.Mode2Data.GetMode2AllDataSize();
+                int freeSize = Constants.MODE2_SIZE_MAX - this.settingData.Mode2Data.GetMode2AllDataSize();
                 if (freeSize < 0)
                 {
                     result = 1;
