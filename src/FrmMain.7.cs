@@ -913,11 +913,11 @@ namespace LADataEditor
             // InpLineBitData
             uint inputBitData = 0x00;
 
-            inputBitData |= 0x80000000;
-            inputBitData |= 0x02000000;
-            inputBitData |= 0x00080000;
-            inputBitData |= 0x00002000;
-            inputBitData |= 0x00000080;
+            inputBitData |= (uint)StepInputSelectBit.Step5;
+            inputBitData |= (uint)StepInputSelectBit.Step4;
+            inputBitData |= (uint)StepInputSelectBit.Step3;
+            inputBitData |= (uint)StepInputSelectBit.Step2;
+            inputBitData |= (uint)StepInputSelectBit.Step1;
 
             this.settingData.Mode1Data.InpLineData = inputBitData;
 
@@ -926,11 +926,11 @@ namespace LADataEditor
             // ColorBitData
             uint colorBitData = 0x00;
 
-            colorBitData |= 0x80000000;
-            colorBitData |= 0x02000000;
-            colorBitData |= 0x00080000;
-            colorBitData |= 0x00002000;
-            colorBitData |= 0x00000080;
+            colorBitData |= (uint)StepColorSelectBit.Step5;
+            colorBitData |= (uint)StepColorSelectBit.Step4;
+            colorBitData |= (uint)StepColorSelectBit.Step3;
+            colorBitData |= (uint)StepColorSelectBit.Step2;
+            colorBitData |= (uint)StepColorSelectBit.Step1;
             colorBitData |= 0x0000000F;
 
             this.settingData.Mode1Data.ColorData = colorBitData;
