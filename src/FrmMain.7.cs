@@ -962,14 +962,14 @@ namespace LADataEditor
 
 
                 // 最終データ移行を削除
-                ObservableCollection<Mode2ItemBase> DataList = new ObservableCollection<Mode2ItemBase>();
+                ObservableCollection<Mode2ItemBase> keptGroups = new ObservableCollection<Mode2ItemBase>();
                 for (int c = 0; c <= lastData; c++)
                 {
                     Mode2ItemBase item = this.settingData.Mode2Data.DataList[c];
                     item.No = c + 1;
-                    DataList.Add(item);
+                    keptGroups.Add(item);
                 }
-                this.settingData.Mode2Data.DataList = DataList;
+                this.settingData.Mode2Data.DataList = keptGroups;
 
 
                 // 各グループの未使用パターンを削除
@@ -996,14 +996,14 @@ namespace LADataEditor
                             }
 
                             // 最終データ移行を削除
-                            ObservableCollection<Mode2Type2Item> DataList2 = new ObservableCollection<Mode2Type2Item>();
+                            ObservableCollection<Mode2Type2Item> keptPatterns2 = new ObservableCollection<Mode2Type2Item>();
                             for (int j = 0; j <= lastPattern; j++)
                             {
                                 Mode2Type2Item item = ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList[j];
                                 item.No = j + 1;
-                                DataList2.Add(item);
+                                keptPatterns2.Add(item);
                             }
-                            ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList = DataList2;
+                            ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList = keptPatterns2;
 
 
                             ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).ChildDataCount = ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList.Count;
@@ -1021,14 +1021,14 @@ namespace LADataEditor
                             }
 
                             // 最終データ移行を削除
-                            ObservableCollection<Mode2Type3Item> DataList3 = new ObservableCollection<Mode2Type3Item>();
+                            ObservableCollection<Mode2Type3Item> keptPatterns3 = new ObservableCollection<Mode2Type3Item>();
                             for (int j = 0; j <= lastPattern; j++)
                             {
                                 Mode2Type3Item item = ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList[j];
                                 item.No = j + 1;
-                                DataList3.Add(item);
+                                keptPatterns3.Add(item);
                             }
-                            ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList = DataList3;
+                            ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList = keptPatterns3;
 
                             ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).ChildDataCount = ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList.Count;
                             ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).RecalcDataSize();
