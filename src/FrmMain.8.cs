@@ -1,9 +1,3 @@
-#pragma warning disable CS8625
-#pragma warning disable CS8628
-#pragma warning disable CS8604
-#pragma warning disable CS8618
-#pragma warning disable CS0618
-
 using System;
 using System.Linq;
 using System.Windows.Forms;
