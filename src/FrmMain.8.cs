@@ -233,70 +233,69 @@ namespace LADataEditor
                 if (selectedGridType == SelectedGridType.Pattern)
                 {
                     int copy_col_index = selectGridCols[0].Index;
-                    int paste_col_index2 = paste_col_index;
 
-                    object[] ms = new object[10];
-                    object[] strs = new object[10];
-                    System.Drawing.Color[] cs = new System.Drawing.Color[10];
+                    object[] values = new object[10];
+                    object[] tags = new object[10];
+                    System.Drawing.Color[] backColors = new System.Drawing.Color[10];
 
                     for (int row_index = 0; row_index < 10; row_index++)
                     {
-                        ms[row_index] = copydgv[copy_col_index, row_index].Value;
-                        strs[row_index] = copydgv[copy_col_index, row_index].Tag;
-                        cs[row_index] = copydgv[copy_col_index, row_index].Style.BackColor;
+                        values[row_index] = copydgv[copy_col_index, row_index].Value;
+                        tags[row_index] = copydgv[copy_col_index, row_index].Tag;
+                        backColors[row_index] = copydgv[copy_col_index, row_index].Style.BackColor;
                     }
 
-                    if (copy_col_index < paste_col_index2)
+                    if (copy_col_index < paste_col_index)
                     {
-                        for (int paste_col_index3 = copy_col_index; paste_col_index3 < paste_col_index2; paste_col_index3++)
+                        for (int shift_col_index = copy_col_index; shift_col_index < paste_col_index; shift_col_index++)
                         {
                             for (int row_index = 0; row_index < 10; row_index++)
                             {
                                 switch (row_index)
                                 {
                                     case 0:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 1:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 2:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 3:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 4:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 5:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 6:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 7:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 8:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 9:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     default:
@@ -306,62 +305,62 @@ namespace LADataEditor
                         }
                         for (int row_index = 0; row_index < 10; row_index++)
                         {
-                            dgv[paste_col_index2 - 1, row_index].Value = ms[row_index];
-                            dgv[paste_col_index2 - 1, row_index].Tag = strs[row_index];
-                            dgv[paste_col_index2 - 1, row_index].Style.BackColor = cs[row_index];
+                            dgv[paste_col_index - 1, row_index].Value = values[row_index];
+                            dgv[paste_col_index - 1, row_index].Tag = tags[row_index];
+                            dgv[paste_col_index - 1, row_index].Style.BackColor = backColors[row_index];
                         }
                     }
-                    else if (copy_col_index > paste_col_index2)
+                    else if (copy_col_index > paste_col_index)
                     {
-                        for (int paste_col_index3 = copy_col_index; paste_col_index3 > paste_col_index2; paste_col_index3--)
+                        for (int shift_col_index = copy_col_index; shift_col_index > paste_col_index; shift_col_index--)
                         {
                             for (int row_index = 0; row_index < 10; row_index++)
                             {
                                 switch (row_index)
                                 {
                                     case 0:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 1:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 2:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 3:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 4:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 5:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 6:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 7:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 8:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 9:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     default:
@@ -371,9 +370,9 @@ namespace LADataEditor
                         }
                         for (int row_index = 0; row_index < 10; row_index++)
                         {
-                            dgv[paste_col_index2, row_index].Value = ms[row_index];
-                            dgv[paste_col_index2, row_index].Tag = strs[row_index];
-                            dgv[paste_col_index2, row_index].Style.BackColor = cs[row_index];
+                            dgv[paste_col_index, row_index].Value = values[row_index];
+                            dgv[paste_col_index, row_index].Tag = tags[row_index];
+                            dgv[paste_col_index, row_index].Style.BackColor = backColors[row_index];
                         }
                     }
                     else
