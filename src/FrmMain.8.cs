@@ -959,12 +959,12 @@ namespace LADataEditor
             if (Constants.SineCurveCycle.Slow == cycle)
             {
                 sineTable = this.colorPaletteManager.GetSlowSineCurvePalette(colorID);
-                lightTimeNum = 2;
+                lightTimeNum = (int)Constants.SineCurveLightTime.Slow;
             }
             else
             {
                 sineTable = this.colorPaletteManager.GetFastSineCurvePalette(colorID);
-                lightTimeNum = 1;
+                lightTimeNum = (int)Constants.SineCurveLightTime.Fast;
             }
 
             if (null == sineTable)
