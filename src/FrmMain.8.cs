@@ -994,7 +994,7 @@ namespace LADataEditor
 
                 System.Drawing.Color productColor = sineTable[pattern_index + 1].ProductColor;
 
-                int step_index = 5;
+                int step_index = ConstantIndex.MaxStepCount;
                 for (int count = maxStepCount; count >= 1; count--)
                 {
                     stepR[step_index] = productColor.R;
@@ -1010,7 +1010,7 @@ namespace LADataEditor
                     stepB[blank_index] = ColorInfo.BlankColor.B;
                 }
 
-                for (int set_index = 5; set_index >= 1; set_index--)
+                for (int set_index = ConstantIndex.MaxStepCount; set_index >= 1; set_index--)
                 {
                     switch (set_index)
                     {
