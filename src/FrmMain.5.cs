@@ -880,13 +880,13 @@ namespace LADataEditor
             }
 
             // 内容が上詰めになるように詰める
-            var tmpVisibleNo = 0;
+            var visibleLightCount = 0;
             for (int i = 0; i < dataGridPattern.RowCount; i++)
             {
                 if (i >= 1 && i <= 5 && dataGridPattern.Rows[i].Visible == true)
                 {
-                    dataGridPattern.Rows[i].HeaderCell.Value = string.Format(Properties.Resources.GridDataNameLight, tmpVisibleNo + 1);
-                    tmpVisibleNo++;
+                    dataGridPattern.Rows[i].HeaderCell.Value = string.Format(Properties.Resources.GridDataNameLight, visibleLightCount + 1);
+                    visibleLightCount++;
                 }
             }
         }

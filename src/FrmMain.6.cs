@@ -377,10 +377,10 @@ namespace LADataEditor
             int stepIndex = ConstantIndex.MaxStepCount;
             for (int i = maxStepNo; 1 <= i; i--)
             {
-                Label tmpLabel = getSignalModeStepLabel(i);
-                if (tmpLabel != null)
+                Label stepLabel = getSignalModeStepLabel(i);
+                if (stepLabel != null)
                 {
-                    colorID[stepIndex] = (int)tmpLabel.Tag;
+                    colorID[stepIndex] = (int)stepLabel.Tag;
                     stepIndex--;
                 }
             }
