@@ -56,15 +56,15 @@ namespace LADataEditor
                 string itemName = string.Empty;
 
                 Mode2Type2Item item = groupData.DataList[c];
-                item.DataUse = (bool)grid[c, 0].Value;
+                item.DataUse = (bool)grid[c, ConstantIndex.ModeData2Item.DataUse].Value;
 
                 // BlinkCycle
-                items = ((DataGridViewComboBoxCell)grid[c, 6]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 6]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Value.ToString();
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
-                    if (items[i].ToString() == itemName.ToString())
+                    if (items[i].ToString() == itemName)
                     {
                         item.BlinkCycle_val = i;
                         item.BlinkCycle_label = itemName;
@@ -74,17 +74,16 @@ namespace LADataEditor
 
 
                 // LightingTime
-                int value = int.Parse(grid[c, 7].Value.ToString());
-                item.LightTimeNum_val = value;
+                item.LightTimeNum_val = int.Parse(grid[c, ConstantIndex.ModeData2Item.ContinuousLightIllum].Value.ToString());
 
 
                 // Buzzer
-                items = ((DataGridViewComboBoxCell)grid[c, 8]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 8]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Value.ToString();
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
-                    if (items[j].ToString() == itemName.ToString())
+                    if (items[j].ToString() == itemName)
                     {
                         item.Buzzer_val = j;
                         item.Buzzer_label = itemName;
@@ -93,12 +92,12 @@ namespace LADataEditor
                 }
 
                 //Addon Pow
-                items = ((DataGridViewComboBoxCell)grid[c, 9]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 9]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Value.ToString();
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
-                    if (items[k].ToString() == itemName.ToString())
+                    if (items[k].ToString() == itemName)
                     {
                         item.AddonPow_val = k;
                         item.AddonPow_label = itemName;
@@ -200,15 +199,15 @@ namespace LADataEditor
                 string itemName = string.Empty;
 
                 Mode2Type2Item item = groupData.StopConditionData[c];
-                item.DataUse = (bool)grid[c, 0].Value;
+                item.DataUse = (bool)grid[c, ConstantIndex.ModeData2Item.DataUse].Value;
 
                 // BlinkCycle
-                items = ((DataGridViewComboBoxCell)grid[c, 6]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 6]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BlinkCycle]).Value.ToString();
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
-                    if (items[i].ToString() == itemName.ToString())
+                    if (items[i].ToString() == itemName)
                     {
                         item.BlinkCycle_val = i;
                         item.BlinkCycle_label = itemName;
@@ -218,16 +217,15 @@ namespace LADataEditor
 
 
                 // LightingTime
-                int value = int.Parse(grid[c, 7].Value.ToString());
-                item.LightTimeNum_val = value;
+                item.LightTimeNum_val = int.Parse(grid[c, ConstantIndex.ModeData2Item.ContinuousLightIllum].Value.ToString());
 
                 // Buzzer
-                items = ((DataGridViewComboBoxCell)grid[c, 8]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 8]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.BuzzerNo]).Value.ToString();
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
-                    if (items[j].ToString() == itemName.ToString())
+                    if (items[j].ToString() == itemName)
                     {
                         item.Buzzer_val = j;
                         item.Buzzer_label = itemName;
@@ -236,12 +234,12 @@ namespace LADataEditor
                 }
 
                 //Addon Pow
-                items = ((DataGridViewComboBoxCell)grid[c, 9]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 9]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData2Item.AddOnPow]).Value.ToString();
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
-                    if (items[k].ToString() == itemName.ToString())
+                    if (items[k].ToString() == itemName)
                     {
                         item.AddonPow_val = k;
                         item.AddonPow_label = itemName;
@@ -338,15 +336,15 @@ namespace LADataEditor
 
                 Mode2Type3Item item = groupData.DataList[c];
 
-                item.DataUse = (bool)grid[c, 0].Value;
+                item.DataUse = (bool)grid[c, ConstantIndex.ModeData3Item.DataUse].Value;
 
                 // BlinkCycle
-                items = ((DataGridViewComboBoxCell)grid[c, 6]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 6]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BlinkCycle]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BlinkCycle]).Value.ToString();
                 int i;
                 for (i = 0; i < items.Count; i++)
                 {
-                    if (items[i].ToString() == itemName.ToString())
+                    if (items[i].ToString() == itemName)
                     {
                         item.BlinkCycle_val = i;
                         item.BlinkCycle_label = itemName;
@@ -355,12 +353,12 @@ namespace LADataEditor
                 }
 
                 // Buzzer
-                items = ((DataGridViewComboBoxCell)grid[c, 8]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 8]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BuzzerNo]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.BuzzerNo]).Value.ToString();
                 int j;
                 for (j = 0; j < items.Count; j++)
                 {
-                    if (items[j].ToString() == itemName.ToString())
+                    if (items[j].ToString() == itemName)
                     {
                         item.Buzzer_val = j;
                         item.Buzzer_label = itemName;
@@ -369,12 +367,12 @@ namespace LADataEditor
                 }
 
                 //Addon Pow
-                items = ((DataGridViewComboBoxCell)grid[c, 9]).Items;
-                itemName = ((DataGridViewComboBoxCell)grid[c, 9]).Value.ToString();
+                items = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.AddOnPow]).Items;
+                itemName = ((DataGridViewComboBoxCell)grid[c, ConstantIndex.ModeData3Item.AddOnPow]).Value.ToString();
                 int k;
                 for (k = 0; k < items.Count; k++)
                 {
-                    if (items[k].ToString() == itemName.ToString())
+                    if (items[k].ToString() == itemName)
                     {
                         item.AddonPow_val = k;
                         item.AddonPow_label = itemName;
@@ -477,7 +475,7 @@ namespace LADataEditor
             {
                 switch (this.settingData.Mode2Data.Mode2Type)
                 {
-                    case 1:
+                    case Mode2Info.Type1:
                         Mode2ItemType1 item1 = (Mode2ItemType1)this.settingData.Mode2Data.DataList[smartModeDataIndex];
                         if (item1 == null)
                         {
@@ -491,7 +489,7 @@ namespace LADataEditor
 
                         break;
 
-                    case 2:
+                    case Mode2Info.Type2:
                         Mode2ItemType2 item2 = (Mode2ItemType2)this.settingData.Mode2Data.DataList[smartModeDataIndex];
                         if (item2 == null)
                         {
@@ -509,7 +507,7 @@ namespace LADataEditor
 
                         break;
 
-                    case 3:
+                    case Mode2Info.Type3:
                         Mode2ItemType3 item3 = (Mode2ItemType3)this.settingData.Mode2Data.DataList[smartModeDataIndex];
                         if (item3 == null)
                         {
@@ -727,7 +725,7 @@ namespace LADataEditor
 
                 switch (this.settingData.Mode2Data.Mode2Type)
                 {
-                    case 1:
+                    case Mode2Info.Type1:
                         for (int c = 0; c < this.settingData.Mode2Data.DataList.Count; c++)
                         {
                             Mode2ItemType1 mode2Data = (Mode2ItemType1)this.settingData.Mode2Data.DataList[c];
@@ -738,7 +736,7 @@ namespace LADataEditor
                         break;
 
 
-                    case 2:
+                    case Mode2Info.Type2:
                         for (int c = 0; c < this.settingData.Mode2Data.DataList.Count; c++)
                         {
                             Mode2ItemType2 mode2Data = (Mode2ItemType2)this.settingData.Mode2Data.DataList[c];
@@ -759,7 +757,7 @@ namespace LADataEditor
                         break;
 
 
-                    case 3:
+                    case Mode2Info.Type3:
                         for (int c = 0; c < this.settingData.Mode2Data.DataList.Count; c++)
                         {
                             Mode2ItemType3 mode2Data = (Mode2ItemType3)this.settingData.Mode2Data.DataList[c];
@@ -825,7 +823,7 @@ namespace LADataEditor
                 this.deleteNeedlessData();
 
                 // データ容量チェック
-                int freeSize = 15968 - this.settingData.Mode2Data.GetMode2AllDataSize();
+                int freeSize = Constants.MODE2_SIZE_MAX - this.settingData.Mode2Data.GetMode2AllDataSize();
                 if (freeSize < 0)
                 {
                     result = 1;
@@ -915,11 +913,11 @@ namespace LADataEditor
             // InpLineBitData
             uint inputBitData = 0x00;
 
-            inputBitData |= 0x80000000;
-            inputBitData |= 0x02000000;
-            inputBitData |= 0x00080000;
-            inputBitData |= 0x00002000;
-            inputBitData |= 0x00000080;
+            inputBitData |= (uint)StepInputSelectBit.Step5;
+            inputBitData |= (uint)StepInputSelectBit.Step4;
+            inputBitData |= (uint)StepInputSelectBit.Step3;
+            inputBitData |= (uint)StepInputSelectBit.Step2;
+            inputBitData |= (uint)StepInputSelectBit.Step1;
 
             this.settingData.Mode1Data.InpLineData = inputBitData;
 
@@ -928,11 +926,11 @@ namespace LADataEditor
             // ColorBitData
             uint colorBitData = 0x00;
 
-            colorBitData |= 0x80000000;
-            colorBitData |= 0x02000000;
-            colorBitData |= 0x00080000;
-            colorBitData |= 0x00002000;
-            colorBitData |= 0x00000080;
+            colorBitData |= (uint)StepColorSelectBit.Step5;
+            colorBitData |= (uint)StepColorSelectBit.Step4;
+            colorBitData |= (uint)StepColorSelectBit.Step3;
+            colorBitData |= (uint)StepColorSelectBit.Step2;
+            colorBitData |= (uint)StepColorSelectBit.Step1;
             colorBitData |= 0x0000000F;
 
             this.settingData.Mode1Data.ColorData = colorBitData;
@@ -964,14 +962,14 @@ namespace LADataEditor
 
 
                 // 最終データ移行を削除
-                ObservableCollection<Mode2ItemBase> DataList = new ObservableCollection<Mode2ItemBase>();
+                ObservableCollection<Mode2ItemBase> keptGroups = new ObservableCollection<Mode2ItemBase>();
                 for (int c = 0; c <= lastData; c++)
                 {
                     Mode2ItemBase item = this.settingData.Mode2Data.DataList[c];
                     item.No = c + 1;
-                    DataList.Add(item);
+                    keptGroups.Add(item);
                 }
-                this.settingData.Mode2Data.DataList = DataList;
+                this.settingData.Mode2Data.DataList = keptGroups;
 
 
                 // 各グループの未使用パターンを削除
@@ -982,12 +980,12 @@ namespace LADataEditor
 
                     switch (this.settingData.Mode2Data.Mode2Type)
                     {
-                        case 1:
+                        case Mode2Info.Type1:
                             // 1パターンであるため、処理を行わない
                             break;
 
 
-                        case 2:
+                        case Mode2Info.Type2:
                             // ・・・データ使用フラグがONの中で最も大きい値を格納する
                             for (int j = 0; j < ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList.Count; j++)
                             {
@@ -998,14 +996,14 @@ namespace LADataEditor
                             }
 
                             // 最終データ移行を削除
-                            ObservableCollection<Mode2Type2Item> DataList2 = new ObservableCollection<Mode2Type2Item>();
+                            ObservableCollection<Mode2Type2Item> keptPatterns2 = new ObservableCollection<Mode2Type2Item>();
                             for (int j = 0; j <= lastPattern; j++)
                             {
                                 Mode2Type2Item item = ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList[j];
                                 item.No = j + 1;
-                                DataList2.Add(item);
+                                keptPatterns2.Add(item);
                             }
-                            ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList = DataList2;
+                            ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList = keptPatterns2;
 
 
                             ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).ChildDataCount = ((Mode2ItemType2)this.settingData.Mode2Data.DataList[c]).DataList.Count;
@@ -1013,7 +1011,7 @@ namespace LADataEditor
                             break;
 
 
-                        case 3:
+                        case Mode2Info.Type3:
                             for (int j = 0; j < ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList.Count; j++)
                             {
                                 if (((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList[j].DataUse)
@@ -1023,14 +1021,14 @@ namespace LADataEditor
                             }
 
                             // 最終データ移行を削除
-                            ObservableCollection<Mode2Type3Item> DataList3 = new ObservableCollection<Mode2Type3Item>();
+                            ObservableCollection<Mode2Type3Item> keptPatterns3 = new ObservableCollection<Mode2Type3Item>();
                             for (int j = 0; j <= lastPattern; j++)
                             {
                                 Mode2Type3Item item = ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList[j];
                                 item.No = j + 1;
-                                DataList3.Add(item);
+                                keptPatterns3.Add(item);
                             }
-                            ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList = DataList3;
+                            ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList = keptPatterns3;
 
                             ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).ChildDataCount = ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).DataList.Count;
                             ((Mode2ItemType3)this.settingData.Mode2Data.DataList[c]).RecalcDataSize();
@@ -1066,7 +1064,7 @@ namespace LADataEditor
 
             switch (this.settingData.Mode2Data.Mode2Type)
             {
-                case 1:
+                case Mode2Info.Type1:
                     // モード固有のデータは無い
                     for (int i = 0; i < this.settingData.Mode2Data.DataList.Count; i++)
                     {
@@ -1092,7 +1090,7 @@ namespace LADataEditor
                     break;
 
 
-                case 2:
+                case Mode2Info.Type2:
                     // 連続データ使用しているかどうか
                     for (int i = 0; i < this.settingData.Mode2Data.DataList.Count; i++)
                     {
@@ -1135,7 +1133,7 @@ namespace LADataEditor
                     break;
 
 
-                case 3:
+                case Mode2Info.Type3:
                     // 連続データ使用しているかどうか
                     for (int i = 0; i < this.settingData.Mode2Data.DataList.Count; i++)
                     {

@@ -1,9 +1,3 @@
-#pragma warning disable CS8625
-#pragma warning disable CS8628
-#pragma warning disable CS8604
-#pragma warning disable CS8618
-#pragma warning disable CS0618
-
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -239,70 +233,69 @@ namespace LADataEditor
                 if (selectedGridType == SelectedGridType.Pattern)
                 {
                     int copy_col_index = selectGridCols[0].Index;
-                    int paste_col_index2 = paste_col_index;
 
-                    object[] ms = new object[10];
-                    object[] strs = new object[10];
-                    System.Drawing.Color[] cs = new System.Drawing.Color[10];
+                    object[] values = new object[10];
+                    object[] tags = new object[10];
+                    System.Drawing.Color[] backColors = new System.Drawing.Color[10];
 
                     for (int row_index = 0; row_index < 10; row_index++)
                     {
-                        ms[row_index] = copydgv[copy_col_index, row_index].Value;
-                        strs[row_index] = copydgv[copy_col_index, row_index].Tag;
-                        cs[row_index] = copydgv[copy_col_index, row_index].Style.BackColor;
+                        values[row_index] = copydgv[copy_col_index, row_index].Value;
+                        tags[row_index] = copydgv[copy_col_index, row_index].Tag;
+                        backColors[row_index] = copydgv[copy_col_index, row_index].Style.BackColor;
                     }
 
-                    if (copy_col_index < paste_col_index2)
+                    if (copy_col_index < paste_col_index)
                     {
-                        for (int paste_col_index3 = copy_col_index; paste_col_index3 < paste_col_index2; paste_col_index3++)
+                        for (int shift_col_index = copy_col_index; shift_col_index < paste_col_index; shift_col_index++)
                         {
                             for (int row_index = 0; row_index < 10; row_index++)
                             {
                                 switch (row_index)
                                 {
                                     case 0:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 1:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 2:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 3:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 4:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 5:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 + 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 + 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index + 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index + 1, row_index].Tag;
                                         break;
 
                                     case 6:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 7:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 8:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     case 9:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 + 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index + 1, row_index].Value;
                                         break;
 
                                     default:
@@ -312,62 +305,62 @@ namespace LADataEditor
                         }
                         for (int row_index = 0; row_index < 10; row_index++)
                         {
-                            dgv[paste_col_index2 - 1, row_index].Value = ms[row_index];
-                            dgv[paste_col_index2 - 1, row_index].Tag = strs[row_index];
-                            dgv[paste_col_index2 - 1, row_index].Style.BackColor = cs[row_index];
+                            dgv[paste_col_index - 1, row_index].Value = values[row_index];
+                            dgv[paste_col_index - 1, row_index].Tag = tags[row_index];
+                            dgv[paste_col_index - 1, row_index].Style.BackColor = backColors[row_index];
                         }
                     }
-                    else if (copy_col_index > paste_col_index2)
+                    else if (copy_col_index > paste_col_index)
                     {
-                        for (int paste_col_index3 = copy_col_index; paste_col_index3 > paste_col_index2; paste_col_index3--)
+                        for (int shift_col_index = copy_col_index; shift_col_index > paste_col_index; shift_col_index--)
                         {
                             for (int row_index = 0; row_index < 10; row_index++)
                             {
                                 switch (row_index)
                                 {
                                     case 0:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 1:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 2:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 3:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 4:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 5:
-                                        dgv[paste_col_index3, row_index].Style.BackColor = copydgv[paste_col_index3 - 1, row_index].Style.BackColor;
-                                        dgv[paste_col_index3, row_index].Tag = copydgv[paste_col_index3 - 1, row_index].Tag;
+                                        dgv[shift_col_index, row_index].Style.BackColor = copydgv[shift_col_index - 1, row_index].Style.BackColor;
+                                        dgv[shift_col_index, row_index].Tag = copydgv[shift_col_index - 1, row_index].Tag;
                                         break;
 
                                     case 6:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 7:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 8:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     case 9:
-                                        dgv[paste_col_index3, row_index].Value = copydgv[paste_col_index3 - 1, row_index].Value;
+                                        dgv[shift_col_index, row_index].Value = copydgv[shift_col_index - 1, row_index].Value;
                                         break;
 
                                     default:
@@ -377,9 +370,9 @@ namespace LADataEditor
                         }
                         for (int row_index = 0; row_index < 10; row_index++)
                         {
-                            dgv[paste_col_index2, row_index].Value = ms[row_index];
-                            dgv[paste_col_index2, row_index].Tag = strs[row_index];
-                            dgv[paste_col_index2, row_index].Style.BackColor = cs[row_index];
+                            dgv[paste_col_index, row_index].Value = values[row_index];
+                            dgv[paste_col_index, row_index].Tag = tags[row_index];
+                            dgv[paste_col_index, row_index].Style.BackColor = backColors[row_index];
                         }
                     }
                     else
@@ -966,12 +959,12 @@ namespace LADataEditor
             if (Constants.SineCurveCycle.Slow == cycle)
             {
                 sineTable = this.colorPaletteManager.GetSlowSineCurvePalette(colorID);
-                lightTimeNum = 2;
+                lightTimeNum = (int)Constants.SineCurveLightTime.Slow;
             }
             else
             {
                 sineTable = this.colorPaletteManager.GetFastSineCurvePalette(colorID);
-                lightTimeNum = 1;
+                lightTimeNum = (int)Constants.SineCurveLightTime.Fast;
             }
 
             if (null == sineTable)
@@ -1001,7 +994,7 @@ namespace LADataEditor
 
                 System.Drawing.Color productColor = sineTable[pattern_index + 1].ProductColor;
 
-                int step_index = 5;
+                int step_index = ConstantIndex.MaxStepCount;
                 for (int count = maxStepCount; count >= 1; count--)
                 {
                     stepR[step_index] = productColor.R;
@@ -1017,7 +1010,7 @@ namespace LADataEditor
                     stepB[blank_index] = ColorInfo.BlankColor.B;
                 }
 
-                for (int set_index = 5; set_index >= 1; set_index--)
+                for (int set_index = ConstantIndex.MaxStepCount; set_index >= 1; set_index--)
                 {
                     switch (set_index)
                     {
