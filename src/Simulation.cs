@@ -537,7 +537,7 @@ namespace LADataEditor
 		}
 		private void setStopReStartBlinkingCycleTimer()
 		{
-			int peecount = (int)this.blinkingCycleStopTime / this.backupBlinkingCycleInterval;
+			int cycleCount = (int)this.blinkingCycleStopTime / this.backupBlinkingCycleInterval;
 			if(this.backupBlinkingCycleInterval == 1)
 			{
 				this.isReStratBlinkingStatus = true;
@@ -545,18 +545,17 @@ namespace LADataEditor
 			else
 			{
 				//サイクル数が偶数（点：２　消：０のため　偶数には点灯状態があるから再表示）
-				if(peecount % 2 == 0)
+				if(cycleCount % 2 == 0)
 				{
 					this.isReStratBlinkingStatus = true;
 				}
-				else if((peecount & 1) != 0) {
+				else if((cycleCount & 1) != 0) {
 					this.isReStratBlinkingStatus = false;
 				}
 			}
 
 			if (this.backupBlinkingCycleInterval > 1)
 			{
-				int reststep = (int)this.blinkingCycleStopTime % this.backupBlinkingCycleInterval;
 				this.blinkingCycleTimer.Interval = this.backupBlinkingCycleInterval - ((int)this.blinkingCycleStopTime % this.backupBlinkingCycleInterval);
 				this.blinkingCycleTimer.Enabled = true;
 			}
