@@ -584,7 +584,7 @@ namespace LADataEditor
 					}
 					else if (lightDispNumVal <= 0)
 					{
-						lightingCycleTimer.Interval = 1;
+						lightingCycleTimer.Interval = NoSetLightingInterval;
 					}
 				}
 				else
