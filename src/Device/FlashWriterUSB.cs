@@ -375,7 +375,7 @@ namespace LADataEditor.Device
 
 				while( !stateObj.TimerCanceled && sumTime < stateObj.TimeoutMilliseconds)
 				{
-					Thread.Sleep((int)(100));
+					Thread.Sleep(100);
 
 					stopWatch.Stop();
 
@@ -1107,7 +1107,7 @@ namespace LADataEditor.Device
 							break;
 						}
 					}
-					System.Threading.Thread.Sleep(0x190);
+					System.Threading.Thread.Sleep(400);
 				}
 			}
 			
