@@ -417,7 +417,7 @@ namespace LADataEditor.Device
 				version = string.Empty;
 
 				byte[]   receiveData = null;
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_1), (byte)0);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_1), 0);
 				if(result.IsFailure) 
 				{
 					return result;
@@ -462,7 +462,7 @@ namespace LADataEditor.Device
 				password = null;
 				
 				byte[]   receiveData = null;
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)0);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), 0);
 				if(result.IsFailure) 
 				{
 					return result;
@@ -498,7 +498,7 @@ namespace LADataEditor.Device
 				Result   result     = Result.OK;
 
 				byte[]   receiveData = null;
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)0);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), 0);
 				if(result.IsFailure) 
 				{
 					return result;
@@ -603,7 +603,7 @@ namespace LADataEditor.Device
 				Mode        = 0x08,
 			}
 			
-			protected Result sendRequestCommand(byte sendCommand, byte startCommand = (byte)0)
+			protected Result sendRequestCommand(byte sendCommand, byte startCommand = 0)
 			{
 				Result   result     = Result.OK;
 
