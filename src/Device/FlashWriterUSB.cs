@@ -510,7 +510,7 @@ namespace LADataEditor.Device
 					return result;
 				}
 				
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)0x80);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)Cmd2BitSet1Value.BSLStart);
 				return result;
 			}
 			
