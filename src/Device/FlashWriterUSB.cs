@@ -474,7 +474,7 @@ namespace LADataEditor.Device
 					return result;
 				}
 				
-				password = new byte[60];
+				password = new byte[Constants.BSL_PASSWORD_LENGTH];
 				for(int i = 0; i < password.Length; i++) 
 				{
 					password[i] = 0xFF;
