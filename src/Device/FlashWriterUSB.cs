@@ -983,10 +983,10 @@ namespace LADataEditor.Device
 					return result;
 				}
 				
-				byte[] filePads = null;
+				byte[] filePathBytes = null;
 				try 
 				{
-					filePads = Encoding.GetEncoding("Shift_JIS").GetBytes(filePath + "\0");
+					filePathBytes = Encoding.GetEncoding("Shift_JIS").GetBytes(filePath + "\0");
 				}
 				catch(Exception exception) 
 				{
@@ -997,7 +997,7 @@ namespace LADataEditor.Device
 					return result;
 				}
 			
-				UInt32 bslCommand = BSL430Lib.BSL_RX_TXT_File(ref filePads[0], 0);
+				UInt32 bslCommand = BSL430Lib.BSL_RX_TXT_File(ref filePathBytes[0], 0);
 				if(BSL430Lib.BSL_ACK != bslCommand) 
 				{
 					return new Result(Result.Code.BSL_RAMTransmitError, (int)bslCommand);
