@@ -518,11 +518,11 @@ namespace LADataEditor.Device
 			{
 				Result   result     = Result.OK;
 
-				byte     sendCommand = 0x01;
+				byte     protcolVersion = 0x01;
 				int      txSize      = 60;
 				txSize = this.usbHid.GetTxSize();
 				byte[]   sendData    = new byte[txSize];
-				sendData[(int)FirmSendCmd1ByteIndex.ProtcolVersion]  = sendCommand;
+				sendData[(int)FirmSendCmd1ByteIndex.ProtcolVersion]  = protcolVersion;
 				sendData[(int)FirmSendCmd1ByteIndex.CommandNo]       = Byte.Parse(Firmware.COMMAND_1);
 
 				if(kind == SendKind.Start) 
