@@ -48,8 +48,8 @@ namespace LADataEditor
                 return;
             }
 
-            string taFilePath = string.Empty;
-            result = FileUtil.GetFilePath(appFolderPath, "tmp.dat", out taFilePath);
+            string dataFilePath = string.Empty;
+            result = FileUtil.GetFilePath(appFolderPath, "tmp.dat", out dataFilePath);
             if (result.IsFailure)
             {
                 MessageBox.Show(Properties.Resources.MsgErr_07
@@ -71,7 +71,7 @@ namespace LADataEditor
             int saveResult = 0;
             try
             {
-                saveResult = saveDataFile(taFilePath);
+                saveResult = saveDataFile(dataFilePath);
                 if (0 < saveResult)
                 {
                     MessageBox.Show(Properties.Resources.MsgErr_07, 
@@ -101,7 +101,7 @@ namespace LADataEditor
                 setControlEnabled(isLAFirmConnecting);
                 return;
             }
-            result = TransferDataFile.CreateLATextFile(taFilePath, txFilePath);
+            result = TransferDataFile.CreateLATextFile(dataFilePath, txFilePath);
             if (result.IsFailure)
             {
                 MessageBox.Show(Properties.Resources.MsgErr_07
@@ -144,8 +144,8 @@ namespace LADataEditor
             }
 
             Result result = Result.OK;
-            string taFilePath = string.Empty;
-            result = FileUtil.GetFilePath(appFolderPath, "tmp.txt", out taFilePath);
+            string dataFilePath = string.Empty;
+            result = FileUtil.GetFilePath(appFolderPath, "tmp.txt", out dataFilePath);
             if (result.IsFailure)
             {
                 MessageBox.Show(Properties.Resources.MsgErr_07
@@ -160,7 +160,7 @@ namespace LADataEditor
 
             this.usbWriter.ProgressNotifyEvent += new EventHandler<FlashWriterUSB.ProgressNotifyEventArgs>(FlashWriterUSB_ProgressNotifyEvent);
             this.usbWriter.ReceiveCompleteEvent += new EventHandler<FlashWriterUSB.CompleteEventArgs>(FlashWriterUSB_ReceiveCompletedEvent);
-            result = this.usbWriter.SaveSettingDataFile(taFilePath, this.appFolderPath);
+            result = this.usbWriter.SaveSettingDataFile(dataFilePath, this.appFolderPath);
             if (result.IsFailure)
             {
                 this.usbWriter.ProgressNotifyEvent -= new EventHandler<FlashWriterUSB.ProgressNotifyEventArgs>(FlashWriterUSB_ProgressNotifyEvent);
@@ -519,8 +519,8 @@ namespace LADataEditor
                 return;
             }
 
-            string taFilePath = string.Empty;
-            result = FileUtil.GetFilePath(appFolderPath, "tmp.txt", out taFilePath);
+            string dataFilePath = string.Empty;
+            result = FileUtil.GetFilePath(appFolderPath, "tmp.txt", out dataFilePath);
             if (result.IsFailure)
             {
                 string message = Properties.Resources.MsgErr_07;
@@ -536,11 +536,11 @@ namespace LADataEditor
             byte[] data = null;
             try
             {
-                loadResult = loadDataFile(taFilePath, out data);
+                loadResult = loadDataFile(dataFilePath, out data);
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message + "\r\n\r\n" + taFilePath,
+                MessageBox.Show(ex.Message + "\r\n\r\n" + dataFilePath,
                     btnReceivefromProduct.Text + " - Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
