@@ -560,8 +560,8 @@ namespace LADataEditor
 				bool isBlank = ColorInfo.IsBlankColor(productRed[loop], productGreen[loop], productBlue[loop]);
 				if (false == isBlank)
 				{
-					int iid = palette.GetColorID(productRed[loop], productGreen[loop], productBlue[loop]);
-					if (0 > iid)
+					int colorID = palette.GetColorID(productRed[loop], productGreen[loop], productBlue[loop]);
+					if (0 > colorID)
 					{
 						// 見つからない
 						isReductColor = false;
@@ -598,8 +598,8 @@ namespace LADataEditor
 				bool isBlank = ColorInfo.IsBlankColor(productRed[loop], productGreen[loop], productBlue[loop]);
 				if (false == isBlank)
 				{
-					int iid = palette.GetColorID(productRed[loop], productGreen[loop], productBlue[loop]);
-					if (0 > iid)
+					int colorID = palette.GetColorID(productRed[loop], productGreen[loop], productBlue[loop]);
+					if (0 > colorID)
 					{
 						// 見つからない
 						isReductColor = false;
@@ -1098,8 +1098,8 @@ namespace LADataEditor
 			if (0 == dataGridPattern.CurrentCell.RowIndex)
 			{
 				// Use行の前の状態を保持
-				bool old_cd = (bool)dataGridPattern.CurrentCell.Value;
-				bool now_cd = false;
+				bool oldChecked = (bool)dataGridPattern.CurrentCell.Value;
+				bool nowChecked = false;
 				if (dataGridPattern.IsCurrentCellDirty)
 				{
 					// 現在のチェックの状態を取得する前に、ハンドラを外してコミット。
@@ -1107,12 +1107,12 @@ namespace LADataEditor
 					dataGridPattern.CommitEdit(DataGridViewDataErrorContexts.Commit);
 					dataGridPattern.CurrentCellDirtyStateChanged += new EventHandler(dataGridPattern_CurrentCellDirtyStateChanged);
 
-					now_cd = (bool)dataGridPattern.CurrentCell.Value;		//現在のチェックの状態
+					nowChecked = (bool)dataGridPattern.CurrentCell.Value;		//現在のチェックの状態
 				}
 
 				// Use行の前後の状態比較（チェックが入っていたらチェックをはずす、入っていなければチェックをつける）
 				// チェックをはずす場合はチェックコレクトクリア
-				if (old_cd != now_cd)
+				if (oldChecked != nowChecked)
 				{
 					releaseCopyStatus();
 				}
