@@ -455,7 +455,6 @@ namespace LADataEditor
 			}
 
 			bool isSine = false;
-			ColorInfoTable colorTable = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.SineCurveFast);
 
 			foreach (int id in palette.Keys)
 			{
