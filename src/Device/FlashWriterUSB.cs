@@ -375,7 +375,7 @@ namespace LADataEditor.Device
 
 				while( !stateObj.TimerCanceled && sumTime < stateObj.TimeoutMilliseconds)
 				{
-					Thread.Sleep((int)(100));
+					Thread.Sleep(100);
 
 					stopWatch.Stop();
 
@@ -417,7 +417,7 @@ namespace LADataEditor.Device
 				version = string.Empty;
 
 				byte[]   receiveData = null;
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_1), (byte)0);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_1), 0);
 				if(result.IsFailure) 
 				{
 					return result;
@@ -462,7 +462,7 @@ namespace LADataEditor.Device
 				password = null;
 				
 				byte[]   receiveData = null;
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)0);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), 0);
 				if(result.IsFailure) 
 				{
 					return result;
@@ -474,7 +474,7 @@ namespace LADataEditor.Device
 					return result;
 				}
 				
-				password = new byte[60];
+				password = new byte[Constants.BSL_PASSWORD_LENGTH];
 				for(int i = 0; i < password.Length; i++) 
 				{
 					password[i] = 0xFF;
@@ -498,7 +498,7 @@ namespace LADataEditor.Device
 				Result   result     = Result.OK;
 
 				byte[]   receiveData = null;
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)0);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), 0);
 				if(result.IsFailure) 
 				{
 					return result;
@@ -510,7 +510,7 @@ namespace LADataEditor.Device
 					return result;
 				}
 				
-				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)0x80);
+				result = this.sendRequestCommand(Byte.Parse(Firmware.COMMAND_2), (byte)Cmd2BitSet1Value.BSLStart);
 				return result;
 			}
 			
@@ -518,11 +518,11 @@ namespace LADataEditor.Device
 			{
 				Result   result     = Result.OK;
 
-				byte     sendCommand = 0x01;
+				byte     protcolVersion = 0x01;
 				int      txSize      = 60;
 				txSize = this.usbHid.GetTxSize();
 				byte[]   sendData    = new byte[txSize];
-				sendData[(int)FirmSendCmd1ByteIndex.ProtcolVersion]  = sendCommand;
+				sendData[(int)FirmSendCmd1ByteIndex.ProtcolVersion]  = protcolVersion;
 				sendData[(int)FirmSendCmd1ByteIndex.CommandNo]       = Byte.Parse(Firmware.COMMAND_1);
 
 				if(kind == SendKind.Start) 
@@ -603,7 +603,7 @@ namespace LADataEditor.Device
 				Mode        = 0x08,
 			}
 			
-			protected Result sendRequestCommand(byte sendCommand, byte startCommand = (byte)0)
+			protected Result sendRequestCommand(byte sendCommand, byte startCommand = 0)
 			{
 				Result   result     = Result.OK;
 
@@ -983,10 +983,10 @@ namespace LADataEditor.Device
 					return result;
 				}
 				
-				byte[] filePads = null;
+				byte[] filePathBytes = null;
 				try 
 				{
-					filePads = Encoding.GetEncoding("Shift_JIS").GetBytes(filePath + "\0");
+					filePathBytes = Encoding.GetEncoding("Shift_JIS").GetBytes(filePath + "\0");
 				}
 				catch(Exception exception) 
 				{
@@ -997,7 +997,7 @@ namespace LADataEditor.Device
 					return result;
 				}
 			
-				UInt32 bslCommand = BSL430Lib.BSL_RX_TXT_File(ref filePads[0], 0);
+				UInt32 bslCommand = BSL430Lib.BSL_RX_TXT_File(ref filePathBytes[0], 0);
 				if(BSL430Lib.BSL_ACK != bslCommand) 
 				{
 					return new Result(Result.Code.BSL_RAMTransmitError, (int)bslCommand);
@@ -1107,7 +1107,7 @@ namespace LADataEditor.Device
 							break;
 						}
 					}
-					System.Threading.Thread.Sleep(0x190);
+					System.Threading.Thread.Sleep(400);
 				}
 			}
 			
