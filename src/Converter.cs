@@ -16,7 +16,7 @@ namespace LADataEditor
     /// <param name="offset">カラーIDが記録されているオフセットの値</param>
     public static void SetHighOrder(int setvalue, byte[] byteArr, int offset)
     {
-      int tmpint = (int)byteArr[offset];
+      int tmpint = byteArr[offset];
       // ORs into the byte without clearing it, so the upper nibble must start at zero: byte 0x03
       // with setvalue 0xA becomes 0xA3, and setvalue bits above four fall off at the byte cast.
       tmpint = tmpint | (setvalue << 4);
@@ -33,7 +33,7 @@ namespace LADataEditor
     /// <param name="offset">カラーIDが記録されているオフセットの値</param>
     public static void SetLowOrder(int setvalue, byte[] byteArr, int offset)
     {
-      int tmpint = (int)byteArr[offset];
+      int tmpint = byteArr[offset];
       // Also ORs without masking, so setvalue must fit in 4 bits: setvalue 0x12 on byte 0x30 gives
       // 0x32, reaching into the upper nibble.
       tmpint = tmpint | (setvalue);
@@ -53,9 +53,9 @@ namespace LADataEditor
       // Keeps only the low 16 bits (70000 becomes 4464), written low byte first on little-endian
       // Windows, the order GetWord reads.
       short tmpshort = (short)setvalue;
-      byte[] tmpint= BitConverter.GetBytes(tmpshort);
+      byte[] wordBytes= BitConverter.GetBytes(tmpshort);
 
-      Buffer.BlockCopy(tmpint, 0, byteArr, offset, 2);
+      Buffer.BlockCopy(wordBytes, 0, byteArr, offset, 2);
     }
 
 
@@ -69,9 +69,7 @@ namespace LADataEditor
     {
       // Rebuilds the word low byte first: bytes 0x34, 0x12 give 0x1234 = 4660; a word written from
       // -1 reads back as 65535.
-      uint tmpint = (uint)(byteArr[offset] + (byteArr[offset + 1] << 8));
-
-      return tmpint;
+      return (uint)(byteArr[offset] + (byteArr[offset + 1] << 8));
     }
 
     /// <summary>
@@ -82,8 +80,7 @@ namespace LADataEditor
     /// <returns>カラーIndexの上位4ビットで表される値を返す</returns>
     public static int GetInt_HighOrder(byte[] byteArr, int offset)
     {
-      int tmpint = byteArr[offset] >> 4;
-      return tmpint;
+      return byteArr[offset] >> 4;
     }
 
     /// <summary>
@@ -94,8 +91,7 @@ namespace LADataEditor
     /// <returns>カラーIndexの下位4ビットで表される値を返す</returns>
     public static int GetInt_LowOrder(byte[] byteArr, int offset)
     {
-      int tmpint = byteArr[offset] & 0xF;
-      return tmpint;
+      return byteArr[offset] & 0xF;
     }
   }
 }
