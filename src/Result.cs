@@ -196,7 +196,7 @@ namespace LADataEditor
                 // A detail code of 0 counts as absent and is left out.
                 if (0 != detailCode)
                 {
-                    work.AppendFormat(" DetailCode=0x{0:X08}", (int)detailCode);
+                    work.AppendFormat(" DetailCode=0x{0:X08}", detailCode);
                 }
 
                 if (this.parameter != string.Empty)
