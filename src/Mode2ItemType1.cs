@@ -29,11 +29,11 @@ namespace LADataEditor
         {
             this.Type = 1;
             this.DataSize = 2;
-            byte[] tempByteA = new byte[DATA_SIZE] { 0x30 ,
+            byte[] defaultBytes = new byte[DATA_SIZE] { 0x30 ,
                                 0x00 ,0x00 ,0x00 ,0x00 ,0x00 ,0x00 ,
                                 0x00 ,0x00 ,0x00};
 
-            SetFromByteData(tempByteA);
+            SetFromByteData(defaultBytes);
         }
 
         /// <summary>
@@ -44,22 +44,22 @@ namespace LADataEditor
         public void SetFromByteData(byte[] byteData)
         {
             this.DataSize = 0;
-            byte[] tmpAA = new byte[_CONST_DATASIZE];
-            Buffer.BlockCopy(byteData, 0, tmpAA, 0, tmpAA.Length);//01byte読み込み
+            byte[] headerByte = new byte[_CONST_DATASIZE];
+            Buffer.BlockCopy(byteData, 0, headerByte, 0, headerByte.Length);//01byte読み込み
             this.DataSize = _CONST_DATASIZE;
 
-            Mode2Type1Item tmpA = new Mode2Type1Item();
+            Mode2Type1Item item = new Mode2Type1Item();
 
             // The blink cycle is the low-order part of byte 0; the high-order part, where
             // ToByteArray writes Type, is not read back here.
-            tmpA.BlinkCycle_val = Converter.GetInt_LowOrder(byteData, 0);
+            item.BlinkCycle_val = Converter.GetInt_LowOrder(byteData, 0);
 
-            byte[] tmpAB = new byte[DATA_SIZE];
-            Buffer.BlockCopy(byteData, 0, tmpAB, 0, tmpAB.Length);//10byte読み込み
-            tmpA.SetDataFromByteArr(tmpAB);
+            byte[] itemBytes = new byte[DATA_SIZE];
+            Buffer.BlockCopy(byteData, 0, itemBytes, 0, itemBytes.Length);//10byte読み込み
+            item.SetDataFromByteArr(itemBytes);
 
-            this.DataItem = tmpA;
-            this.DataSize = tmpAB.Length;
+            this.DataItem = item;
+            this.DataSize = itemBytes.Length;
         }
 
         /// <summary>
@@ -73,10 +73,9 @@ namespace LADataEditor
 
             Converter.SetHighOrder(this.Type, arr, 0);
             Converter.SetLowOrder(this.DataItem.BlinkCycle_val, arr, 0);
-            int bi = 1;
 
-            byte[] tmpA = this.DataItem.ToByteArray();
-            Buffer.BlockCopy(tmpA, 1, arr, bi, tmpA.Length - 1);
+            byte[] itemBytes = this.DataItem.ToByteArray();
+            Buffer.BlockCopy(itemBytes, 1, arr, 1, itemBytes.Length - 1);
             arr[9] = 0x00;
 
             return arr;
@@ -125,78 +124,78 @@ namespace LADataEditor
             bool retBool = true;
 
             //デフォルト値確認
-            Mode2Type1Item iItem = new Mode2Type1Item();
+            Mode2Type1Item defaultItem = new Mode2Type1Item();
 
-            if (retBool && this.DataItem.BlinkCycle_val != iItem.BlinkCycle_val)
+            if (retBool && this.DataItem.BlinkCycle_val != defaultItem.BlinkCycle_val)
             {
                 retBool = false;
             }
-            if (retBool && this.DataItem.Buzzer_val != iItem.Buzzer_val)
-            {
-                retBool = false;
-            }
-
-            if (retBool && this.DataItem.Step5BrightR_val != iItem.Step5BrightR_val)
-            {
-                retBool = false;
-            }
-            if (retBool && this.DataItem.Step5BrightG_val != iItem.Step5BrightG_val)
-            {
-                retBool = false;
-            }
-            if (retBool && this.DataItem.Step5BrightB_val != iItem.Step5BrightB_val)
+            if (retBool && this.DataItem.Buzzer_val != defaultItem.Buzzer_val)
             {
                 retBool = false;
             }
 
-            if (retBool && this.DataItem.Step4BrightR_val != iItem.Step4BrightR_val)
+            if (retBool && this.DataItem.Step5BrightR_val != defaultItem.Step5BrightR_val)
             {
                 retBool = false;
             }
-            if (retBool && this.DataItem.Step4BrightG_val != iItem.Step4BrightG_val)
+            if (retBool && this.DataItem.Step5BrightG_val != defaultItem.Step5BrightG_val)
             {
                 retBool = false;
             }
-            if (retBool && this.DataItem.Step4BrightB_val != iItem.Step4BrightB_val)
-            {
-                retBool = false;
-            }
-
-            if (retBool && this.DataItem.Step3BrightR_val != iItem.Step3BrightR_val)
-            {
-                retBool = false;
-            }
-            if (retBool && this.DataItem.Step3BrightG_val != iItem.Step3BrightG_val)
-            {
-                retBool = false;
-            }
-            if (retBool && this.DataItem.Step3BrightB_val != iItem.Step3BrightB_val)
+            if (retBool && this.DataItem.Step5BrightB_val != defaultItem.Step5BrightB_val)
             {
                 retBool = false;
             }
 
-            if (retBool && this.DataItem.Step2BrightR_val != iItem.Step2BrightR_val)
+            if (retBool && this.DataItem.Step4BrightR_val != defaultItem.Step4BrightR_val)
             {
                 retBool = false;
             }
-            if (retBool && this.DataItem.Step2BrightG_val != iItem.Step2BrightG_val)
+            if (retBool && this.DataItem.Step4BrightG_val != defaultItem.Step4BrightG_val)
             {
                 retBool = false;
             }
-            if (retBool && this.DataItem.Step2BrightB_val != iItem.Step2BrightB_val)
+            if (retBool && this.DataItem.Step4BrightB_val != defaultItem.Step4BrightB_val)
             {
                 retBool = false;
             }
 
-            if (retBool && this.DataItem.Step1BrightR_val != iItem.Step1BrightR_val)
+            if (retBool && this.DataItem.Step3BrightR_val != defaultItem.Step3BrightR_val)
             {
                 retBool = false;
             }
-            if (retBool && this.DataItem.Step1BrightG_val != iItem.Step1BrightG_val)
+            if (retBool && this.DataItem.Step3BrightG_val != defaultItem.Step3BrightG_val)
             {
                 retBool = false;
             }
-            if (retBool && this.DataItem.Step1BrightB_val != iItem.Step1BrightB_val)
+            if (retBool && this.DataItem.Step3BrightB_val != defaultItem.Step3BrightB_val)
+            {
+                retBool = false;
+            }
+
+            if (retBool && this.DataItem.Step2BrightR_val != defaultItem.Step2BrightR_val)
+            {
+                retBool = false;
+            }
+            if (retBool && this.DataItem.Step2BrightG_val != defaultItem.Step2BrightG_val)
+            {
+                retBool = false;
+            }
+            if (retBool && this.DataItem.Step2BrightB_val != defaultItem.Step2BrightB_val)
+            {
+                retBool = false;
+            }
+
+            if (retBool && this.DataItem.Step1BrightR_val != defaultItem.Step1BrightR_val)
+            {
+                retBool = false;
+            }
+            if (retBool && this.DataItem.Step1BrightG_val != defaultItem.Step1BrightG_val)
+            {
+                retBool = false;
+            }
+            if (retBool && this.DataItem.Step1BrightB_val != defaultItem.Step1BrightB_val)
             {
                 retBool = false;
             }
