@@ -90,29 +90,29 @@ namespace LADataEditor
             // Each flag is one bit of the first byte, masked and shifted down to 0 or 1: 0x08 is
             // repeat, 0x04 is time unit and 0x02 is stop display. A first byte of 0x2E sets all
             // three to 1.
-            this.LightRepSetting_val = (int)(uint)work >> 3;
+            this.LightRepSetting_val = (int)work >> 3;
             this.LightRepSetting_label = ConstantList.GetLightingRepeatSettingLabelAsKey(this.LightRepSetting_val);
 
             // 点灯時間単位 01b
             work = copyData[0] & 0x04u;
-            this.LightTimeUnit_val = (int)(uint)work >> 2;
+            this.LightTimeUnit_val = (int)work >> 2;
             this.LightTimeUnit_label = ConstantList.GetLightTimeUnitLabelAsKey(this.LightTimeUnit_val);
 
             // 停止条件表示パターン 01b
             work = copyData[0] & 0x02u;
-            this.StopInputDisplayPattern_val = (int)(uint)work >> 1;
+            this.StopInputDisplayPattern_val = (int)work >> 1;
             this.StopInputDisplayPattern_label = ConstantList.GetStopLightPatternLabelAsKey(this.StopInputDisplayPattern_val);
 
             // 配下データ数
             this.ChildDataCount = copyData[1];
             // DataSize now counts the 2 header bytes. The child count just read from byte 1 ranges
             // from 0 to 255 and decides how many 10-byte records follow.
-            this.DataSize = 2;
+            this.DataSize = _CONST_DATASIZE;
 
-            dataOffset = dataOffset + 2;
+            dataOffset = dataOffset + _CONST_DATASIZE;
 
             // 配下データを配列に格納
-            byte[] work2 = new byte[10];
+            byte[] itemBytes = new byte[Mode2Type2Item.DATA_SIZE];
 
             // Items are numbered from 1 in buffer order, and each adds 10 to both the offset and
             // DataSize. Example: a count of 3 reads bytes 2 to 31 from the block start.
@@ -121,22 +121,22 @@ namespace LADataEditor
                 Mode2Type2Item item = new Mode2Type2Item();
                 item.No = i + 1;
 
-                Buffer.BlockCopy(byteData, dataOffset, work2, 0, work2.Length);
-                dataOffset = dataOffset + 10;
-                this.DataSize += 10;
-                item.SetDataFromByteArr(work2);
+                Buffer.BlockCopy(byteData, dataOffset, itemBytes, 0, itemBytes.Length);
+                dataOffset = dataOffset + Mode2Type2Item.DATA_SIZE;
+                this.DataSize += Mode2Type2Item.DATA_SIZE;
+                item.SetDataFromByteArr(itemBytes);
                 this.DataList.Add(item);
             }
 
             //停止条件を配列に格納
-            byte[] work3 = new byte[work2.Length];
+            byte[] stopBytes = new byte[itemBytes.Length];
             // Exactly one stop-condition record always follows the children, even when the count
             // is 0.
             Mode2Type2Item stopItem = new Mode2Type2Item();
-            Buffer.BlockCopy(byteData, dataOffset, work3, 0, work3.Length);
-            dataOffset = dataOffset + 10;
-            stopItem.SetDataFromByteArr(work3);
-            this.DataSize = this.DataSize + 10;
+            Buffer.BlockCopy(byteData, dataOffset, stopBytes, 0, stopBytes.Length);
+            dataOffset = dataOffset + Mode2Type2Item.STOP_DATA_SIZE;
+            stopItem.SetDataFromByteArr(stopBytes);
+            this.DataSize = this.DataSize + Mode2Type2Item.STOP_DATA_SIZE;
             // Replacing index 0 instead of adding keeps repeated loads from growing the
             // collection; the constructor's own load creates the first entry.
             if (this.StopConditionData.Count == 0)
@@ -187,24 +187,24 @@ namespace LADataEditor
             {
                 // The flags are ORed into byte 0 after the type has been written there, matching
                 // the bits SetFromByteData reads; only the value 1 sets a bit.
-                retBytes[0] = retBytes[0] |= 0x08;
+                retBytes[0] |= 0x08;
             }
 
             if (this.LightTimeUnit_val == 1)
             {
-                retBytes[0] = retBytes[0] |= 0x04;
+                retBytes[0] |= 0x04;
             }
 
             if (this.StopInputDisplayPattern_val == 1)
             {
-                retBytes[0] = retBytes[0] |= 0x02;
+                retBytes[0] |= 0x02;
             }
 
             // 配下データ数
             retBytes[1] = (byte)this.ChildDataCount;            
 
             // 配下ごとの10byteを配列に末尾格納
-            int dataOffset  = 2;
+            int dataOffset  = _CONST_DATASIZE;
             // Records are copied back to back from offset 2 in DataList order. A reader counts
             // them by the ChildDataCount written above, so it must equal DataList.Count, which
             // ReNumber ensures.
@@ -216,10 +216,10 @@ namespace LADataEditor
             }
 
             //停止条件1データの格納
-            byte[] work2 = this.StopConditionData[0].ToByteArray();
+            byte[] stopBytes = this.StopConditionData[0].ToByteArray();
             // Only the first stop-condition entry is written.
-            Buffer.BlockCopy(work2, 0, retBytes, dataOffset, work2.Length);
-            dataOffset = dataOffset + work2.Length;
+            Buffer.BlockCopy(stopBytes, 0, retBytes, dataOffset, stopBytes.Length);
+            dataOffset = dataOffset + stopBytes.Length;
 
             // 終端コード
             retBytes[dataOffset] = 0xfb;
@@ -235,10 +235,10 @@ namespace LADataEditor
             // Uses the same layout as SetFromByteData, with the terminator always counted, and
             // takes DataList.Count rather than ChildDataCount. Example: 0 items give 13, padded to
             // 14, the size of the default block.
-            this.DataSize = 2
-                            + (this.DataList.Count * 10)
+            this.DataSize = _CONST_DATASIZE
+                            + (this.DataList.Count * Mode2Type2Item.DATA_SIZE)
                             + 1
-                            + 10;
+                            + Mode2Type2Item.STOP_DATA_SIZE;
 
             if (this.DataSize % 2 == 1)
             {
