@@ -66,19 +66,19 @@ namespace LADataEditor
             mode2offset++;
             // データ数[0]　+　オフセット[1,2]　+　終端情報[3]
 
-            int DataCnt = (int)byteData[mode2offset];  //4バイト目がデータ数　3個
-            int offsetDataEndAdr = (int)(mode2offset + 1 + 2 + (2 * DataCnt) + 1);   //offset_areaの次のbyteから始まる。offsetのデータが始まるアドレスを入れる
+            int DataCnt = byteData[mode2offset];  //4バイト目がデータ数　3個
+            int offsetDataEndAdr = mode2offset + 1 + 2 + (2 * DataCnt) + 1;   //offset_areaの次のbyteから始まる。offsetのデータが始まるアドレスを入れる
             int offset_int = 0;                    //相対offsetを絶対offsetにしたものを格納する
             int idTypeInt = 0;
-            int wk = mode2offset + 1 + 2;
+            int offsetEntryAdr = mode2offset + 1 + 2;
             Mode2ItemType1 item1;
             Mode2ItemType2 item2;
             Mode2ItemType3 item3;
 
-            for (int i = 1; i < (DataCnt + 1); wk = wk + 2, i++)
+            for (int i = 1; i < (DataCnt + 1); offsetEntryAdr = offsetEntryAdr + 2, i++)
             {
                 //データ群からデータの開始位置を検索。
-                ushort value = BitConverter.ToUInt16(byteData, wk);
+                ushort value = BitConverter.ToUInt16(byteData, offsetEntryAdr);
                 ushort offset = (ushort)System.Net.IPAddress.NetworkToHostOrder((short)(value));
 
                 offset_int = offsetDataEndAdr + offset;
@@ -230,11 +230,11 @@ namespace LADataEditor
             //複数種類データ格納領域
 
             //種類格納
-            byte TypeBinria = (byte)((byte)3 & (byte)this.mode2Type);
+            byte typeByte = (byte)(3 & this.mode2Type);
             //　データ総数が0ならモード種類は0
-            if (0 == DataList.Count) TypeBinria = (byte)0;
-            else if (0 == TypeBinria) TypeBinria = (byte)1;
-            dataArray[offset] = TypeBinria;
+            if (0 == DataList.Count) typeByte = 0;
+            else if (0 == typeByte) typeByte = 1;
+            dataArray[offset] = typeByte;
             offset++;
 
             //mode2全体のデータ数格納
@@ -242,24 +242,24 @@ namespace LADataEditor
             offset++;
 
             ushort[] offsetArray = new ushort[this.DataList.Count + 1];
-            ushort tmp = 0x0;
+            ushort stopOffset = 0x0;
             int offsetArrayCount = 0;
 
             //stop条件offset格納
-            tmp = (ushort)(sizeAll + STOP_BLINKCYCLE_AREA_SIZE + IDXEND_MARK_AREA_SIZE - 1);
-            offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)tmp);
+            stopOffset = (ushort)(sizeAll + STOP_BLINKCYCLE_AREA_SIZE + IDXEND_MARK_AREA_SIZE - 1);
+            offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)stopOffset);
             offsetArrayCount++;
 
             //オフセットを順に入れる
             if (0 < this.DataList.Count)
             {
-                ushort tmp2 = 0x0; //最初は0
+                ushort dataOffset = 0x0; //最初は0
                 for (int i = 0; i < this.DataList.Count; i++)
                 {
                     //offsetArrayはデータのスタート位置のアドレス
-                    offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)tmp2);
+                    offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)dataOffset);
                     offsetArrayCount++;
-                    tmp2 = (ushort)(tmp2 + this.DataList[i].DataSize);
+                    dataOffset = (ushort)(dataOffset + this.DataList[i].DataSize);
                 }
             }
             for (int i = 0; i < offsetArray.Length; i++)
@@ -270,7 +270,7 @@ namespace LADataEditor
             }
 
             //オフセット終端マーク
-            dataArray[offset] = (byte)254;
+            dataArray[offset] = 254;
             offset++;
 
             //mode2のそれぞれのタイプONLYのデータ格納
@@ -289,7 +289,7 @@ namespace LADataEditor
             }
 
             //終端マーク
-            dataArray[offset] = (byte)254;
+            dataArray[offset] = 254;
 
             return dataArray;
         }
@@ -397,7 +397,7 @@ namespace LADataEditor
 
             if ((1 > typeByte) || (MODE2_TYPE_MAX < typeByte))
             {
-                mode2Type = (byte)0;
+                mode2Type = 0;
             }
             else
             {
