@@ -86,16 +86,16 @@ namespace LADataEditor
 
                 switch (idTypeInt)
                 {
-                    case 1:
+                    case Mode2Info.Type1:
                         {
 
                             item1 = new Mode2ItemType1();
                             item1.No = DataList.Count + 1;
                             item1.DataOffset = offset_int;
-                            item1.DataSize = 10;
+                            item1.DataSize = Mode2ItemType1.DATA_SIZE;
 
                             // 配列にコピー
-                            byte[] type1Data = new byte[10];
+                            byte[] type1Data = new byte[Mode2ItemType1.DATA_SIZE];
                             Buffer.BlockCopy(byteData, offset_int, type1Data, 0, type1Data.Length);
 
                             // byte配列からデータを取得
@@ -106,7 +106,7 @@ namespace LADataEditor
 
                             break;
                         }
-                    case 2:
+                    case Mode2Info.Type2:
                         {
                             item2 = new Mode2ItemType2();
                             item2.No = DataList.Count + 1;
@@ -120,7 +120,7 @@ namespace LADataEditor
 
                             break;
                         }
-                    case 3:
+                    case Mode2Info.Type3:
                         {
                             item3 = new Mode2ItemType3();
                             item3.No = DataList.Count + 1;
@@ -155,14 +155,14 @@ namespace LADataEditor
 
             //束縛データチェック
             type = byteData[offset];
-            if (type != 1)
+            if (type != Constants.EXPORT_FIRST_DATA)
             {
                 return new Result(Result.Code.ReadError);
             }
             offset++;
 
             type = byteData[offset];
-            if (type != 1)
+            if (type != Constants.EXPORT_FORMAT_VERSION)
             {
                 return new Result(Result.Code.ReadError);
             }
@@ -186,7 +186,7 @@ namespace LADataEditor
             }
 
             type = byteData[offset];
-            if ((type < 2) || (type > 3))
+            if ((type < Mode2Info.Type2) || (type > Mode2Info.Type3))
             {
                 return new Result(Result.Code.ReadError);
             }
@@ -204,12 +204,12 @@ namespace LADataEditor
             Array.Copy(byteData, offset, nowTypeData, 0, arraycount);
             int offset2 = 0;
 
-            if (type == 2)
+            if (type == Mode2Info.Type2)
             {
                 itemData = new Mode2ItemType2();
                 ((Mode2ItemType2)itemData).SetFromByteData(nowTypeData, ref offset2);
             }
-            else if (type == 3)
+            else if (type == Mode2Info.Type3)
             {
                 itemData = new Mode2ItemType3();
                 ((Mode2ItemType3)itemData).SetFromByteData(nowTypeData, ref offset2);
@@ -392,7 +392,7 @@ namespace LADataEditor
         /// <param name="byteData">データ全て</param>
         public void SetMode2type(Byte[] byteData)
         {
-            int Mode2TypeOffset = 29;
+            int Mode2TypeOffset = Constants.MODE2_INDEX_OFFSET;
             byte typeByte = (byte)(byteData[Mode2TypeOffset] & 3);
 
             if ((1 > typeByte) || (MODE2_TYPE_MAX < typeByte))
@@ -411,14 +411,14 @@ namespace LADataEditor
         {
             Result retResult = Result.OK;
 
-            if (convertTypeData.Mode2Type == 2)
+            if (convertTypeData.Mode2Type == Mode2Info.Type2)
             {
                 for (int i = 0; i < this.DataList.Count; i++)
                 {
                     ((Mode2ItemType3)this.DataList[i]).ConvertList((Mode2ItemType2)convertTypeData.DataList[i]);
                 }
             }
-            else if (convertTypeData.Mode2Type == 3)
+            else if (convertTypeData.Mode2Type == Mode2Info.Type3)
             {
                 for (int i = 0; i < this.DataList.Count; i++)
                 {
