@@ -142,7 +142,7 @@ namespace LADataEditor
         /// </summary>
         public byte[] ToByteArray()
         {
-            byte[] byteData = new byte[13];
+            byte[] byteData = new byte[Constants.COMMON_DATA_SIZE];
             Array.Clear(byteData, 0, byteData.Length);
             byteData[0] = 0x41;
             Converter.SetHighOrder(DataVersion, byteData, 1);

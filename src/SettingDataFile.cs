@@ -203,15 +203,15 @@ namespace LADataEditor
             // 共通データ
             data = this.CommonData.ToByteArray();
             Buffer.BlockCopy(data, 0, saveData, index, data.Length);
-            index += 13;
+            index += Constants.COMMON_DATA_SIZE;
             // モード1データ
             data = this.Mode1Data.ToByteArray();
             Buffer.BlockCopy(data, 0, saveData, index, data.Length);
-            index += 8;
+            index += Constants.MODE1_DATA_SIZE;
             // モード1デフォルトデータ
             data = Mode1DefaultData.ToByteArray();
             Buffer.BlockCopy(data, 0, saveData, index, data.Length);
-            index += 8;
+            index += Constants.MODE1_DATA_SIZE;
             // モード2データ
             data = this.Mode2Data.ToByteArray();
             Buffer.BlockCopy(data, 0, saveData, index, data.Length);
@@ -274,9 +274,9 @@ namespace LADataEditor
             int index = 0;
 
             // Version
-            saveData[index] = 0x01;
+            saveData[index] = Constants.EXPORT_FIRST_DATA;
             index++;
-            saveData[index] = 0x01;
+            saveData[index] = Constants.EXPORT_FORMAT_VERSION;
             index++;
             saveData[index] = mode2Data.Mode2Type;
             index++;
@@ -346,19 +346,19 @@ namespace LADataEditor
             // 共通データ
             ///////////////////////////////////////////////
             this.CommonData.SetFromByteData(byteData, index);
-            index += 13;
+            index += Constants.COMMON_DATA_SIZE;
 
             ///////////////////////////////////////////////
             // モード1データ
             ///////////////////////////////////////////////
             this.Mode1Data.SetFromByteData(byteData, index);
-            index += 8;
+            index += Constants.MODE1_DATA_SIZE;
 
             ///////////////////////////////////////////////
             // モード1デフォルトデータ
             ///////////////////////////////////////////////
             Mode1DefaultData.SetFromByteData(byteData, index);
-            index += 8;
+            index += Constants.MODE1_DATA_SIZE;
 
             ///////////////////////////////////////////////
             // モード2データ
