@@ -15,9 +15,9 @@ namespace LADataEditor
     public class Mode2Type2Item : INotifyPropertyChanged
     {
         /// <summary>
-        /// Length in bytes of one packed entry. It matches the ten-byte arrays built by SetDefault
-        /// and ToByteArray and read by SetDataFromByteArr, so a layout change has to be made in all
-        /// of them together.
+        /// Length in bytes of one packed entry: the size of the arrays that SetDefault and
+        /// ToByteArray build and the number of bytes SetDataFromByteArr reads, so a layout change
+        /// has to be made in SetDataFromByteArr and ToByteArray together.
         /// </summary>
         public const int DATA_SIZE = 10;
 
@@ -661,7 +661,7 @@ namespace LADataEditor
             // All ten bytes start at zero, so the decode yields addon power 0, blink cycle 0 and
             // on-time 0. The step and buzzer values are whatever Converter reads from a zero byte,
             // and the labels are looked up from those values.
-            byte[] dummy = new byte[10];
+            byte[] dummy = new byte[DATA_SIZE];
 
             this.SetDataFromByteArr(dummy);
         }
@@ -752,7 +752,7 @@ namespace LADataEditor
         /// </summary>
         public byte[] ToByteArray()
         {
-            byte[] dest = new byte[10];
+            byte[] dest = new byte[DATA_SIZE];
 
             // Byte 0 is assembled by OR without masking, so each value must stay in its bit range.
             // An addon power above 1, a blink cycle above 3 or an on-time above 4095 would set
