@@ -410,7 +410,7 @@ namespace LADataEditor
                 // every lookup in these blocks is for the value 0.
                 this.Step1BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightR_val);
                 this.Step1BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightG_val);
-                this.Step1BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightR_val);
+                this.Step1BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightB_val);
             }
             if (stpCnt < 4)
             {
@@ -420,7 +420,7 @@ namespace LADataEditor
 
                 this.Step2BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightR_val);
                 this.Step2BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightG_val);
-                this.Step2BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightR_val);
+                this.Step2BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightB_val);
             }
             if (stpCnt < 3)
             {
@@ -430,7 +430,7 @@ namespace LADataEditor
 
                 this.Step3BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightR_val);
                 this.Step3BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightG_val);
-                this.Step3BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightR_val);
+                this.Step3BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightB_val);
             }
             if (stpCnt < 2)
             {
@@ -440,7 +440,7 @@ namespace LADataEditor
 
                 this.Step4BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightR_val);
                 this.Step4BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightG_val);
-                this.Step4BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightR_val);
+                this.Step4BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightB_val);
             }
         }
 

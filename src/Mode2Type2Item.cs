@@ -828,7 +828,7 @@ namespace LADataEditor
                 this.Step1BrightB_val = 0;
                 this.Step1BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightR_val);
                 this.Step1BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightG_val);
-                this.Step1BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightR_val);
+                this.Step1BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step1BrightB_val);
             }
             if (stpCnt < 4)
             {
@@ -837,7 +837,7 @@ namespace LADataEditor
                 this.Step2BrightB_val = 0;
                 this.Step2BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightR_val);
                 this.Step2BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightG_val);
-                this.Step2BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightR_val);
+                this.Step2BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step2BrightB_val);
             }
             if (stpCnt < 3)
             {
@@ -846,7 +846,7 @@ namespace LADataEditor
                 this.Step3BrightB_val = 0;
                 this.Step3BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightR_val);
                 this.Step3BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightG_val);
-                this.Step3BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightR_val);
+                this.Step3BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step3BrightB_val);
             }
             if (stpCnt < 2)
             {
@@ -855,7 +855,7 @@ namespace LADataEditor
                 this.Step4BrightB_val = 0;
                 this.Step4BrightR_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightR_val);
                 this.Step4BrightG_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightG_val);
-                this.Step4BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightR_val);
+                this.Step4BrightB_label = ConstantList.GetBrightnessLabelAsKey(this.Step4BrightB_val);
             }
         }
 

@@ -651,7 +651,7 @@ namespace LADataEditor
                 // values just cleared.
                 Step1BrightR_label = ConstantList.GetBrightnessLabelAsKey(Step1BrightR_val);
                 Step1BrightG_label = ConstantList.GetBrightnessLabelAsKey(Step1BrightG_val);
-                Step1BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step1BrightR_val);
+                Step1BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step1BrightB_val);
             }
 
             if (stpCnt < 4)
@@ -663,7 +663,7 @@ namespace LADataEditor
                 // Same step as above for step 2, run only when fewer than four steps remain.
                 Step2BrightR_label = ConstantList.GetBrightnessLabelAsKey(Step2BrightR_val);
                 Step2BrightG_label = ConstantList.GetBrightnessLabelAsKey(Step2BrightG_val);
-                Step2BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step2BrightR_val);
+                Step2BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step2BrightB_val);
             }
 
             if (stpCnt < 3)
@@ -675,7 +675,7 @@ namespace LADataEditor
                 // Step 3 is cleared only when fewer than three steps remain.
                 Step3BrightR_label = ConstantList.GetBrightnessLabelAsKey(Step3BrightR_val);
                 Step3BrightG_label = ConstantList.GetBrightnessLabelAsKey(Step3BrightG_val);
-                Step3BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step3BrightR_val);
+                Step3BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step3BrightB_val);
             }
 
             if ( stpCnt < 2)
@@ -688,7 +688,7 @@ namespace LADataEditor
                 // the only one in use.
                 Step4BrightR_label = ConstantList.GetBrightnessLabelAsKey(Step4BrightR_val);
                 Step4BrightG_label = ConstantList.GetBrightnessLabelAsKey(Step4BrightG_val);
-                Step4BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step4BrightR_val);
+                Step4BrightB_label = ConstantList.GetBrightnessLabelAsKey(Step4BrightB_val);
             }
         }
 
