@@ -66,19 +66,19 @@ namespace LADataEditor
             mode2offset++;
             // データ数[0]　+　オフセット[1,2]　+　終端情報[3]
 
-            int DataCnt = (int)byteData[mode2offset];  //4バイト目がデータ数　3個
-            int offsetDataEndAdr = (int)(mode2offset + 1 + 2 + (2 * DataCnt) + 1);   //offset_areaの次のbyteから始まる。offsetのデータが始まるアドレスを入れる
+            int DataCnt = byteData[mode2offset];  //4バイト目がデータ数　3個
+            int offsetDataEndAdr = mode2offset + 1 + 2 + (2 * DataCnt) + 1;   //offset_areaの次のbyteから始まる。offsetのデータが始まるアドレスを入れる
             int offset_int = 0;                    //相対offsetを絶対offsetにしたものを格納する
             int idTypeInt = 0;
-            int wk = mode2offset + 1 + 2;
+            int offsetEntryAdr = mode2offset + 1 + 2;
             Mode2ItemType1 item1;
             Mode2ItemType2 item2;
             Mode2ItemType3 item3;
 
-            for (int i = 1; i < (DataCnt + 1); wk = wk + 2, i++)
+            for (int i = 1; i < (DataCnt + 1); offsetEntryAdr = offsetEntryAdr + 2, i++)
             {
                 //データ群からデータの開始位置を検索。
-                ushort value = BitConverter.ToUInt16(byteData, wk);
+                ushort value = BitConverter.ToUInt16(byteData, offsetEntryAdr);
                 ushort offset = (ushort)System.Net.IPAddress.NetworkToHostOrder((short)(value));
 
                 offset_int = offsetDataEndAdr + offset;
@@ -86,16 +86,16 @@ namespace LADataEditor
 
                 switch (idTypeInt)
                 {
-                    case 1:
+                    case Mode2Info.Type1:
                         {
 
                             item1 = new Mode2ItemType1();
                             item1.No = DataList.Count + 1;
                             item1.DataOffset = offset_int;
-                            item1.DataSize = 10;
+                            item1.DataSize = Mode2ItemType1.DATA_SIZE;
 
                             // 配列にコピー
-                            byte[] type1Data = new byte[10];
+                            byte[] type1Data = new byte[Mode2ItemType1.DATA_SIZE];
                             Buffer.BlockCopy(byteData, offset_int, type1Data, 0, type1Data.Length);
 
                             // byte配列からデータを取得
@@ -106,7 +106,7 @@ namespace LADataEditor
 
                             break;
                         }
-                    case 2:
+                    case Mode2Info.Type2:
                         {
                             item2 = new Mode2ItemType2();
                             item2.No = DataList.Count + 1;
@@ -120,7 +120,7 @@ namespace LADataEditor
 
                             break;
                         }
-                    case 3:
+                    case Mode2Info.Type3:
                         {
                             item3 = new Mode2ItemType3();
                             item3.No = DataList.Count + 1;
@@ -155,14 +155,14 @@ namespace LADataEditor
 
             //束縛データチェック
             type = byteData[offset];
-            if (type != 1)
+            if (type != Constants.EXPORT_FIRST_DATA)
             {
                 return new Result(Result.Code.ReadError);
             }
             offset++;
 
             type = byteData[offset];
-            if (type != 1)
+            if (type != Constants.EXPORT_FORMAT_VERSION)
             {
                 return new Result(Result.Code.ReadError);
             }
@@ -186,7 +186,7 @@ namespace LADataEditor
             }
 
             type = byteData[offset];
-            if ((type < 2) || (type > 3))
+            if ((type < Mode2Info.Type2) || (type > Mode2Info.Type3))
             {
                 return new Result(Result.Code.ReadError);
             }
@@ -204,12 +204,12 @@ namespace LADataEditor
             Array.Copy(byteData, offset, nowTypeData, 0, arraycount);
             int offset2 = 0;
 
-            if (type == 2)
+            if (type == Mode2Info.Type2)
             {
                 itemData = new Mode2ItemType2();
                 ((Mode2ItemType2)itemData).SetFromByteData(nowTypeData, ref offset2);
             }
-            else if (type == 3)
+            else if (type == Mode2Info.Type3)
             {
                 itemData = new Mode2ItemType3();
                 ((Mode2ItemType3)itemData).SetFromByteData(nowTypeData, ref offset2);
@@ -230,11 +230,11 @@ namespace LADataEditor
             //複数種類データ格納領域
 
             //種類格納
-            byte TypeBinria = (byte)((byte)3 & (byte)this.mode2Type);
+            byte typeByte = (byte)(3 & this.mode2Type);
             //　データ総数が0ならモード種類は0
-            if (0 == DataList.Count) TypeBinria = (byte)0;
-            else if (0 == TypeBinria) TypeBinria = (byte)1;
-            dataArray[offset] = TypeBinria;
+            if (0 == DataList.Count) typeByte = 0;
+            else if (0 == typeByte) typeByte = 1;
+            dataArray[offset] = typeByte;
             offset++;
 
             //mode2全体のデータ数格納
@@ -242,24 +242,24 @@ namespace LADataEditor
             offset++;
 
             ushort[] offsetArray = new ushort[this.DataList.Count + 1];
-            ushort tmp = 0x0;
+            ushort stopOffset = 0x0;
             int offsetArrayCount = 0;
 
             //stop条件offset格納
-            tmp = (ushort)(sizeAll + STOP_BLINKCYCLE_AREA_SIZE + IDXEND_MARK_AREA_SIZE - 1);
-            offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)tmp);
+            stopOffset = (ushort)(sizeAll + STOP_BLINKCYCLE_AREA_SIZE + IDXEND_MARK_AREA_SIZE - 1);
+            offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)stopOffset);
             offsetArrayCount++;
 
             //オフセットを順に入れる
             if (0 < this.DataList.Count)
             {
-                ushort tmp2 = 0x0; //最初は0
+                ushort dataOffset = 0x0; //最初は0
                 for (int i = 0; i < this.DataList.Count; i++)
                 {
                     //offsetArrayはデータのスタート位置のアドレス
-                    offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)tmp2);
+                    offsetArray[offsetArrayCount] = (ushort)IPAddress.HostToNetworkOrder((Int16)dataOffset);
                     offsetArrayCount++;
-                    tmp2 = (ushort)(tmp2 + this.DataList[i].DataSize);
+                    dataOffset = (ushort)(dataOffset + this.DataList[i].DataSize);
                 }
             }
             for (int i = 0; i < offsetArray.Length; i++)
@@ -270,7 +270,7 @@ namespace LADataEditor
             }
 
             //オフセット終端マーク
-            dataArray[offset] = (byte)254;
+            dataArray[offset] = 254;
             offset++;
 
             //mode2のそれぞれのタイプONLYのデータ格納
@@ -289,7 +289,7 @@ namespace LADataEditor
             }
 
             //終端マーク
-            dataArray[offset] = (byte)254;
+            dataArray[offset] = 254;
 
             return dataArray;
         }
@@ -392,12 +392,12 @@ namespace LADataEditor
         /// <param name="byteData">データ全て</param>
         public void SetMode2type(Byte[] byteData)
         {
-            int Mode2TypeOffset = 29;
+            int Mode2TypeOffset = Constants.MODE2_INDEX_OFFSET;
             byte typeByte = (byte)(byteData[Mode2TypeOffset] & 3);
 
             if ((1 > typeByte) || (MODE2_TYPE_MAX < typeByte))
             {
-                mode2Type = (byte)0;
+                mode2Type = 0;
             }
             else
             {
@@ -411,14 +411,14 @@ namespace LADataEditor
         {
             Result retResult = Result.OK;
 
-            if (convertTypeData.Mode2Type == 2)
+            if (convertTypeData.Mode2Type == Mode2Info.Type2)
             {
                 for (int i = 0; i < this.DataList.Count; i++)
                 {
                     ((Mode2ItemType3)this.DataList[i]).ConvertList((Mode2ItemType2)convertTypeData.DataList[i]);
                 }
             }
-            else if (convertTypeData.Mode2Type == 3)
+            else if (convertTypeData.Mode2Type == Mode2Info.Type3)
             {
                 for (int i = 0; i < this.DataList.Count; i++)
                 {
