@@ -324,23 +324,23 @@ namespace LADataEditor.Data
                             }
 
                             // データ毎の異常値見つけたら終了しちゃおう
-                            bool isInvalidData = true;
-                            // isInvalidData ends true only when the count is 1 to 63 and each
+                            bool isValidData = true;
+                            // isValidData ends true only when the count is 1 to 63 and each
                             // display component is 0 to 0xFF; anything else leaves the
                             // InvalidFormat result. Example: PATTERN 64, or GUI_R 100 (which is
                             // 256), is rejected.
                             if (1 > patternCount || 63 < patternCount)
                             {
-                                isInvalidData = false;
+                                isValidData = false;
                             }
                             else
                             {
-                                isInvalidData &= this.isValidColorElement(indexDisplayR);
-                                isInvalidData &= this.isValidColorElement(indexDisplayG);
-                                isInvalidData &= this.isValidColorElement(indexDisplayB);
+                                isValidData &= this.isValidColorElement(indexDisplayR);
+                                isValidData &= this.isValidColorElement(indexDisplayG);
+                                isValidData &= this.isValidColorElement(indexDisplayB);
                             }
 
-                            if (false == isInvalidData)
+                            if (false == isValidData)
                             { break; }
 
                             ret = Result.OK;
