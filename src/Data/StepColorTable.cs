@@ -14,7 +14,7 @@ namespace LADataEditor.Data
         public StepColorTable(int stepCount)
         {
             this.stepCount = stepCount;
-            if ( 5 < this.stepCount) this.stepCount = 5;
+            if ( ConstantIndex.MaxStepCount < this.stepCount) this.stepCount = ConstantIndex.MaxStepCount;
 
             colorNoTable = new Dictionary<int, int>();
             // Keys run from the count, capped at five, down to 1, each starting at 0; a count of zero
