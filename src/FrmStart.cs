@@ -78,7 +78,7 @@ namespace LADataEditor
     /// </summary>
     internal void createNewData()
     {
-      string path = Path.Combine(Application.StartupPath, "default.dat");
+      string path = Path.Combine(Application.StartupPath, Constants.FILE_NAME_DEFAULT);
       if (File.Exists(path) == false)
       {
         this.settingData.SetDefault();
