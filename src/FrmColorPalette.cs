@@ -138,7 +138,7 @@ namespace LADataEditor
       // count. A 10-entry table keeps labels 0 to 9 and hides 10 to 21.
       int cnt = palette.Values.Count(info => info != null);
 
-      if ((cnt) > colorLabelList.Count)
+      if (cnt > colorLabelList.Count)
       {
         cnt = colorLabelList.Count;
       }
