@@ -141,20 +141,20 @@ namespace LADataEditor.Data
                     break;
                 }
 
-                int displayRed = 0;
-                int displayGreen = 0;
-                int displayBlue = 0;
+                int red = 0;
+                int green = 0;
+                int blue = 0;
 
                 ColorInfo colorInfo = new ColorInfo(item[nameKey]); 
-                displayRed = convertToColorElement(item[productColorRKey]);
-                displayGreen = convertToColorElement(item[productColorGKey]);
-                displayBlue = convertToColorElement(item[productColorBKey]);
-                colorInfo.SetProductColor(displayRed, displayGreen, displayBlue);
+                red = convertToColorElement(item[productColorRKey]);
+                green = convertToColorElement(item[productColorGKey]);
+                blue = convertToColorElement(item[productColorBKey]);
+                colorInfo.SetProductColor(red, green, blue);
 
-                displayRed = convertToColorElement(item[displayColorRKey]);
-                displayGreen = convertToColorElement(item[displayColorGKey]);
-                displayBlue = convertToColorElement(item[displayColorBKey]);
-                colorInfo.SetDisplayColor(displayRed, displayGreen, displayBlue);
+                red = convertToColorElement(item[displayColorRKey]);
+                green = convertToColorElement(item[displayColorGKey]);
+                blue = convertToColorElement(item[displayColorBKey]);
+                colorInfo.SetDisplayColor(red, green, blue);
 
                 this.Add(idCnt, colorInfo);
             }
