@@ -156,10 +156,10 @@ namespace LADataEditor.Files
                                 break;
                             }
 
-                            List<string> items = new List<string>(splits);
+                            List<string> cells = new List<string>(splits);
 
-                            // It won't register items if there are not enough items.
-                            if (items.Count < columns.Count)
+                            // It won't register the row if there are not enough cells.
+                            if (cells.Count < columns.Count)
                             {
                                 // Extra cells beyond the header count are ignored, but a row with
                                 // fewer cells ends the whole block instead of being skipped.
@@ -172,7 +172,7 @@ namespace LADataEditor.Files
                             item.SetKeys(columns);
                             for (int i = 0; i < columns.Count; i++)
                             {
-                                item[columns[i]] = items[i];
+                                item[columns[i]] = cells[i];
                             }
 
                             // The identifier cell does not have a value
